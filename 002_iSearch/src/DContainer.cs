@@ -1,0 +1,67 @@
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using System;
+using System.Diagnostics;
+using System.Windows.Forms;
+
+namespace iSearch
+{
+    public partial class DContainer
+    {
+        [DebuggerNonUserCode()]
+        public DContainer() : base()
+        {
+            FormClosing += DContainer_FormClosing;
+            Load += DContainer_Load;
+            StyleChanged += DContainer_StyleChanged;
+
+            //This call is required by the designer.
+            InitializeComponent();
+        }
+
+        private void DContainer_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            this.Hide();
+        }
+
+        private void DContainer_Load(object sender, EventArgs e)
+        {
+            // Places the form in the bottom-right corner of the primary screen's working area.
+            this.Top = (Screen.PrimaryScreen.WorkingArea.Height - this.Height);
+            this.Left = (Screen.PrimaryScreen.WorkingArea.Width - this.Width);
+        }
+
+        private void DContainer_StyleChanged(object sender, EventArgs e)
+        {
+            SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer, true);
+        }
+
+        private void DLoad_ButtonClick(object sender, EventArgs e)
+        {
+        }
+
+        private void DLoad_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            try
+            {
+                var DPath = (iHist.Text.LastIndexOf(@"//") + 2);
+                var DPath1 = (Strings.Len(iHist.Text) - DPath);
+                var DLocation = Strings.Right(Strings.Trim(iHist.Text), DPath1);
+                Process N = new Process();
+                N.StartInfo.FileName = "explorer.exe";
+                N.StartInfo.Arguments = Strings.Trim(DLocation);
+                N.Start();
+                // This blocks the UI thread until explorer.exe exits.
+                N.WaitForExit();
+                N.Close();
+                N.Dispose();
+            }
+            catch (Exception ex)
+            {
+                // Any failure is discarded without notice.
+                ProjectData.SetProjectError(ex);
+                ProjectData.ClearProjectError();
+            }
+        }
+    }
+}

@@ -1,0 +1,194 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Net;
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using Qios.DevSuite.Components;
+using iSearch.My;
+
+namespace iSearch
+{
+    public partial class Dloadx : Form
+    {
+        int intX;
+
+        bool imbool;
+
+        private void Button1_Click(object sender, EventArgs e)
+        {
+            int num;
+            // Directory.Text holds a label followed by a path. The last ":" is taken to be the
+            // drive colon, and stepping back one keeps the drive letter. For example, "Directory:
+            // C:\d\f.zip" has length 21 and its colon is at index 12, so Right keeps 21 - 11 = 10
+            // characters, giving "C:\d\f.zip".
+            int test = Strings.Len(Directory.Text);
+            int num4 = checked(Directory.Text.LastIndexOf(":") - 1);
+            num = checked(test - num4);
+
+            download.DownloadFileAsync(new Uri(urlX.Text), Strings.Right(Strings.Trim(Directory.Text), num));
+            download.DownloadProgressChanged += new DownloadProgressChangedEventHandler(download_DownloadProgressChanged);
+            download.DownloadFileCompleted += new AsyncCompletedEventHandler(download_DownloadFileCompleted);
+            Button1.Enabled = false;
+        }
+
+        private void download_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
+        {
+            // Label2.Text holds this download's 1-based position in the DLoad menu, so the menu
+            // index is intX - 1.
+            intX = Conversions.ToInteger(Label2.Text);
+            int num;
+            int num2;
+            int num3;
+            int test = Strings.Len(FileName.Text);
+            // Adding 1 skips past the colon. For example, "FileName:a.zip" has length 14 and its
+            // colon is at index 8, which leaves 5 characters: "a.zip".
+            int num6 = checked(FileName.Text.LastIndexOf(":") + 1);
+            num = checked(test - num6);
+
+            Stat.Text = "Download Completed...Click to Open the Directory.";
+            Timer1.Enabled = true;
+            Text = "Download Completed";
+
+            num3 = Strings.Len(Directory.Text);
+            int num7 = checked(Directory.Text.LastIndexOf(":") - 1);
+            num2 = checked(num3 - num7);
+            string stroute = Strings.Right(Strings.Trim(Directory.Text), num2);
+
+            // Failures while updating the menu are swallowed, so imbool is still set below.
+            try
+            {
+                MyProject.Forms.DContainer.DLoad.DropDownItems[checked(intX - 1)].Text = ("File Downloaded : " + Strings.Right(FileName.Text, num)) + " //" + Strings.Left(stroute, stroute.LastIndexOf("\\"));
+                MyProject.Forms.DContainer.iHist.Text = MyProject.Forms.DContainer.DLoad.DropDownItems[checked(intX - 1)].Text;
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                Exception exception = ex;
+                ProjectData.ClearProjectError();
+            }
+            // Once this is true, FormClosing lets the form close instead of minimizing it.
+            imbool = true;
+        }
+
+        private void download_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
+        {
+            intX = Conversions.ToInteger(Label2.Text);
+            int num;
+            int test = Strings.Len(FileName.Text);
+            int num5 = checked(FileName.Text.LastIndexOf(":") + 1);
+            num = checked(test - num5);
+
+            long totalBytesToReceive = e.TotalBytesToReceive;
+            long bytesReceived = e.BytesReceived;
+            // For example, 512 of 2048 bytes rounds to 25.
+            int pc = checked((int)Math.Round(unchecked((double)bytesReceived / (double)totalBytesToReceive * 100.0)));
+
+            QProgressBar1.Value = pc;
+            // At 100 the title and status are left for the completion handler to set.
+            if (pc < 100)
+            {
+                Text = ("Downloading " + Strings.Right(Strings.Trim(FileName.Text), num)) + " - " + Conversions.ToString(pc) + " % completed";
+                Stat.Text = Text;
+            }
+
+            try
+            {
+                MyProject.Forms.DContainer.DLoad.DropDownItems[checked(intX - 1)].Text = Text;
+            }
+            catch (Exception exception_temp)
+            {
+                ProjectData.SetProjectError(exception_temp);
+                Exception ex = exception_temp;
+
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        private void Timer1_Tick(object sender, EventArgs e)
+        {
+            try
+            {
+                intX = Conversions.ToInteger(Label2.Text);
+                Timer1.Enabled = false;
+                Dispose();
+                Close();
+            }
+            catch (Exception exception_temp)
+            {
+                ProjectData.SetProjectError(exception_temp);
+                Exception ex = exception_temp;
+                Close();
+
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        private void Stat_Click(object sender, EventArgs e)
+        {
+            int num;
+            int test = Strings.Len(Directory.Text);
+            int num4 = checked(Directory.Text.LastIndexOf(":") - 1);
+            num = checked(test - num4);
+
+            string stroute = Strings.Right(Strings.Trim(Directory.Text), num);
+
+            try
+            {
+                Process process = new Process();
+                process.StartInfo.FileName = "explorer.exe";
+                // Cutting at the last "\" drops the file name and passes only the folder.
+                process.StartInfo.Arguments = Strings.Left(stroute, stroute.LastIndexOf("\\"));
+                process.Start();
+                process.WaitForExit();
+                process.Close();
+                process.Dispose();
+            }
+            catch (Exception exception_temp)
+            {
+                ProjectData.SetProjectError(exception_temp);
+                Exception ex = exception_temp;
+
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        private void Dload_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Before the download completes, closing is cancelled and the window is minimized, so
+            // the transfer keeps running.
+            if (imbool)
+            {
+                Dispose();
+                Close();
+            }
+            else
+            {
+                WindowState = FormWindowState.Minimized;
+                e.Cancel = true;
+            }
+        }
+
+        private void Timer2_Tick(object sender, EventArgs e)
+        {
+            int num2 = 0;
+            int num = checked(MyProject.Forms.DContainer.DLoad.DropDownItems.Count);
+            // Walking backwards keeps RemoveAt from shifting items that have not been checked yet.
+            for (int i = checked(num - 1); i >= num2; i--)
+            {
+                if (MyProject.Forms.DContainer.DLoad.DropDownItems[i].Text.Contains("File Downloaded :"))
+                    MyProject.Forms.DContainer.DLoad.DropDownItems.RemoveAt(i);
+            }
+            Timer2.Enabled = false;
+        }
+
+        private void Stat_TextChanged(object sender, EventArgs e)
+        { }
+
+        private void Dloadx_StyleChanged(object sender, EventArgs e)
+        {
+            SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer, true);
+        }
+    }
+}
