@@ -212,7 +212,7 @@ namespace Cache_Killer
             {
                 // Sizes count only *.sqlite files. The profile scan includes subfolders, so a
                 // 10-byte file under Cache adds 10 here and 10 to fsize3, giving a total of 20.
-                long folderSize = Conversions.ToLong(FldrSize(App_Path() + @"\MyiSearchProfile"));
+                Fsize = Conversions.ToLong(FldrSize(App_Path() + @"\MyiSearchProfile"));
                 if (Directory.Exists(App_Path() + @"\MyiSearchProfile\Cache.Trash"))
                     Fsize2 = Conversions.ToLong(FldrSize(App_Path() + @"\MyiSearchProfile\Cache.Trash"));
                 else
@@ -227,11 +227,11 @@ namespace Cache_Killer
                     fsize3 = 0L;
                 }
 
-                Label1.Text = @"Deleting..." + Conversions.ToString(checked(folderSize + Fsize2 + fsize3));
+                Label1.Text = @"Deleting..." + Conversions.ToString(checked(Fsize + Fsize2 + fsize3));
                 // ProgressBar.Maximum is an int, so a total above 2,147,483,647 bytes (for example
                 // 3,000,000,000) makes the checked cast throw. The catch below then skips this
                 // assignment, and Maximum keeps its default of 100.
-                ProgressBar1.Maximum = checked((int)(folderSize + Fsize2 + fsize3));
+                ProgressBar1.Maximum = checked((int)(Fsize + Fsize2 + fsize3));
                 Timer1.Enabled = true;
             }
             catch (Exception ex)
@@ -249,7 +249,7 @@ namespace Cache_Killer
         {
             try
             {
-                long folderSize = Conversions.ToLong(FldrSize(App_Path() + @"\MyiSearchProfile"));
+                Fsize = Conversions.ToLong(FldrSize(App_Path() + @"\MyiSearchProfile"));
                 if (Directory.Exists(App_Path() + @"\MyiSearchProfile\Cache.Trash"))
                     Fsize2 = Conversions.ToLong(FldrSize(App_Path() + @"\MyiSearchProfile\Cache.Trash"));
                 else
@@ -263,6 +263,10 @@ namespace Cache_Killer
                 {
                     fsize3 = 0L;
                 }
+
+                // A missing profile folder makes DeleteFile throw; the catch below keeps the
+                // closing timer running.
+                DeleteFile(App_Path() + @"\MyiSearchProfile");
             }
             catch (Exception ex)
             {
@@ -276,7 +280,6 @@ namespace Cache_Killer
             }
 
             Label1.Text = @"Deleting..." + Conversions.ToString(checked(Fsize + Fsize2 + fsize3));
-            DeleteFile(App_Path() + @"\MyiSearchProfile");
             // Fsize2 and fsize3 still hold the sizes measured before DeleteFile ran in this tick.
             // ProgressBar.Value must stay between 0 and Maximum.
             ProgressBar1.Value = checked((int)(ProgressBar1.Maximum - (Fsize + Fsize2 + fsize3)));
