@@ -8,7 +8,7 @@ namespace iSearch.My
 {
     [EditorBrowsable(EditorBrowsableState.Advanced)]
     [GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "10.0.0.0")]
-    public sealed class MySettings : ApplicationSettingsBase
+    public sealed partial class MySettings : ApplicationSettingsBase
     {
         private static bool addedHandler;
         private static MySettings defaultInstance = (MySettings)SettingsBase.Synchronized(new MySettings());
@@ -89,15 +89,6 @@ namespace iSearch.My
         {
             get { return (bool)this["ClearCache"]; }
             set { this["ClearCache"] = value; }
-        }
-
-        [DebuggerNonUserCode]
-        [DefaultSettingValue("")]
-        [UserScopedSetting]
-        public string FireFoxDir
-        {
-            get { return (string)this["FireFoxDir"]; }
-            set { this["FireFoxDir"] = value; }
         }
 
         [DebuggerNonUserCode]

@@ -1,13 +1,5 @@
 namespace iSearch.My {
-    internal sealed class MySettings : global::System.Configuration.ApplicationSettingsBase {
-        private static MySettings defaultInstance = ((MySettings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new MySettings())));
-
-        public static MySettings Default {
-            get {
-                return defaultInstance;
-            }
-        }
-
+    public sealed partial class MySettings : global::System.Configuration.ApplicationSettingsBase {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Firefox/firefox.exe")]
@@ -17,14 +9,6 @@ namespace iSearch.My {
             }
             set {
                 this["FireFoxDir"] = value;
-            }
-        }
-    }
-
-    internal static class MySettingsProperty {
-        internal static MySettings Settings {
-            get {
-                return MySettings.Default;
             }
         }
     }

@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace iSearch
+{
+    /// <summary>Only My.Forms names this form.</summary>
+    public class Tips : Form
+    {
+    }
+}
