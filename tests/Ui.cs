@@ -23,6 +23,21 @@ namespace Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
+            AppDomain.CurrentDomain.DomainUnload += (sender, e) => Run(DisposeAll);
+        }
+
+        /// <summary>
+        /// Disposes every form while the display is still there: forms that Mono finalizes when
+        /// the test domain unloads crash the run. The tabs stay reachable from the engine's
+        /// static download event even when they were never shown.
+        /// </summary>
+        private static void DisposeAll()
+        {
+            var download = (Delegate)typeof(Gecko.LauncherDialog).GetField("Download", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            foreach (Form form in Application.OpenForms.Cast<Form>().Concat(download?.GetInvocationList().Select(handler => handler.Target).OfType<Form>() ?? new Form[0]).ToList())
+                form.Dispose();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         public static void Run(Action action)

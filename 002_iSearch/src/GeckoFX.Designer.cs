@@ -1644,7 +1644,7 @@ namespace iSearch
                 string[] MediaPlayerArray = { "gz", "jar", "zip", "rar", "7z", "mp3", "mp4", "m4a", "tar", "bz2", "doc", "docx", "xlsx", "xls", "pptx", "ppt", "dmg", "exe", "dxf", "3gp", "torrent", "srt", "pdf", "mpeg", "dat", "avi", "jpg", "bmp", "jpg", "tiff", "wmf", "png", "ico", "icns", "gif", "emf", "dib", "jpeg", "tif", "jpe", "jfif" };
                 string[] ImageviewerArray = { "bmp", "jpg", "tiff", "wmf", "png", "ico", "icns", "gif", "emf", "dib", "jpeg", "tif", "jpe", "jfif" };
                 string LD = null;
-                if (!_browser.Url.ToString().Contains(@"images.search.yahoo.com/images/view"))
+                if (_browser.Url.ToString().Contains(@"images.search.yahoo.com/images/view"))
                 {
                     _ = SaveI2("yahoo", ImageviewerArray, checked(ImageviewerArray.Length - 1));
                 }

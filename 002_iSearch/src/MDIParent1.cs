@@ -238,7 +238,6 @@ namespace iSearch {
                 dialog.FileName = "Firefox";
                 dialog.RestoreDirectory = true;
                 if (dialog.ShowDialog() == DialogResult.OK) {
-                    Timer1.Enabled = false;
                     // Case-insensitive substring test on the whole path, folder names included, so
                     // any exe under a folder named Firefox passes.
                     if (dialog.FileName.ToLower().Contains("firefox")) {
@@ -346,8 +345,8 @@ namespace iSearch {
         }
 
         /// <summary>
-        /// Timer1 runs at the default 100 ms interval until ShowNewForm disables it, after which
-        /// the Kill entry keeps its last visibility.
+        /// Timer1 runs at the default 100 ms interval, so the Kill entry shows while a firefox
+        /// process runs.
         /// </summary>
         private void Timer1_Tick(object sender, EventArgs e) {
             KillFirefoxProcessToolStripMenuItem.Visible = DetectProcess("firefox");
