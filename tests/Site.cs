@@ -39,15 +39,15 @@ namespace Tests
             string path = context.Request.Url.AbsolutePath;
             Hits.AddOrUpdate(path, 1, (key, count) => count + 1);
             byte[] body;
-            if (path == "/file.zip")
+            if (path.StartsWith("/slow"))
+                Thread.Sleep(4000);
+            if (path.EndsWith(".zip"))
             {
                 context.Response.ContentType = "application/zip";
                 body = Zip;
             }
             else
             {
-                if (path == "/slow.html")
-                    Thread.Sleep(4000);
                 context.Response.ContentType = "text/html";
                 string title = path == "/index.html" ? "Index Page" : "Page " + path;
                 body = Encoding.UTF8.GetBytes("<html><head><title>" + title + "</title></head><body>\nHello from " + path + "\n" +

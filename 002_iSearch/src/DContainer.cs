@@ -44,9 +44,10 @@ namespace iSearch
         {
             try
             {
-                var DPath = (iHist.Text.LastIndexOf(@"//") + 2);
-                var DPath1 = (Strings.Len(iHist.Text) - DPath);
-                var DLocation = Strings.Right(Strings.Trim(iHist.Text), DPath1);
+                // The entry reads "File Downloaded : NAME //FOLDER"; the folder follows the first " //".
+                var DPath = (e.ClickedItem.Text.IndexOf(@" //") + 3);
+                var DPath1 = (Strings.Len(e.ClickedItem.Text) - DPath);
+                var DLocation = Strings.Right(Strings.Trim(e.ClickedItem.Text), DPath1);
                 Process N = new Process();
                 N.StartInfo.FileName = "explorer.exe";
                 N.StartInfo.Arguments = Strings.Trim(DLocation);

@@ -19,12 +19,12 @@ namespace iSearch
         private void Button1_Click(object sender, EventArgs e)
         {
             int num;
-            // Directory.Text holds a label followed by a path. The last ":" is taken to be the
-            // drive colon, and stepping back one keeps the drive letter. For example, "Directory:
-            // C:\d\f.zip" has length 21 and its colon is at index 12, so Right keeps 21 - 11 = 10
-            // characters, giving "C:\d\f.zip".
+            // Directory.Text holds a label followed by a path. The path starts two past the
+            // label's colon, the first ":". For example, "Directory: C:\d\f.zip" has length 21 and
+            // its first colon is at index 9, so Right keeps 21 - 11 = 10 characters, giving
+            // "C:\d\f.zip"; "Directory: /d/f.zip" gives "/d/f.zip" the same way.
             int test = Strings.Len(Directory.Text);
-            int num4 = checked(Directory.Text.LastIndexOf(":") - 1);
+            int num4 = checked(Directory.Text.IndexOf(":") + 2);
             num = checked(test - num4);
 
             download.DownloadFileAsync(new Uri(urlX.Text), Strings.Right(Strings.Trim(Directory.Text), num));
@@ -42,9 +42,10 @@ namespace iSearch
             int num2;
             int num3;
             int test = Strings.Len(FileName.Text);
-            // Adding 1 skips past the colon. For example, "FileName:a.zip" has length 14 and its
-            // colon is at index 8, which leaves 5 characters: "a.zip".
-            int num6 = checked(FileName.Text.LastIndexOf(":") + 1);
+            // Adding 2 skips past the label's colon and the space after it. For example,
+            // "FileName: a.zip" has length 15 and its colon is at index 8, which leaves 5
+            // characters: "a.zip".
+            int num6 = checked(FileName.Text.IndexOf(":") + 2);
             num = checked(test - num6);
 
             Stat.Text = "Download Completed...Click to Open the Directory.";
@@ -52,14 +53,14 @@ namespace iSearch
             Text = "Download Completed";
 
             num3 = Strings.Len(Directory.Text);
-            int num7 = checked(Directory.Text.LastIndexOf(":") - 1);
+            int num7 = checked(Directory.Text.IndexOf(":") + 2);
             num2 = checked(num3 - num7);
             string stroute = Strings.Right(Strings.Trim(Directory.Text), num2);
 
             // Failures while updating the menu are swallowed, so imbool is still set below.
             try
             {
-                MyProject.Forms.DContainer.DLoad.DropDownItems[checked(intX - 1)].Text = ("File Downloaded : " + Strings.Right(FileName.Text, num)) + " //" + Strings.Left(stroute, stroute.LastIndexOf("\\"));
+                MyProject.Forms.DContainer.DLoad.DropDownItems[checked(intX - 1)].Text = ("File Downloaded : " + Strings.Right(FileName.Text, num)) + " //" + Strings.Left(stroute, stroute.LastIndexOfAny(new[] { '\\', '/' }));
                 MyProject.Forms.DContainer.iHist.Text = MyProject.Forms.DContainer.DLoad.DropDownItems[checked(intX - 1)].Text;
             }
             catch (Exception ex)
@@ -77,7 +78,7 @@ namespace iSearch
             intX = Conversions.ToInteger(Label2.Text);
             int num;
             int test = Strings.Len(FileName.Text);
-            int num5 = checked(FileName.Text.LastIndexOf(":") + 1);
+            int num5 = checked(FileName.Text.IndexOf(":") + 2);
             num = checked(test - num5);
 
             long totalBytesToReceive = e.TotalBytesToReceive;
@@ -129,7 +130,7 @@ namespace iSearch
         {
             int num;
             int test = Strings.Len(Directory.Text);
-            int num4 = checked(Directory.Text.LastIndexOf(":") - 1);
+            int num4 = checked(Directory.Text.IndexOf(":") + 2);
             num = checked(test - num4);
 
             string stroute = Strings.Right(Strings.Trim(Directory.Text), num);
@@ -138,8 +139,8 @@ namespace iSearch
             {
                 Process process = new Process();
                 process.StartInfo.FileName = "explorer.exe";
-                // Cutting at the last "\" drops the file name and passes only the folder.
-                process.StartInfo.Arguments = Strings.Left(stroute, stroute.LastIndexOf("\\"));
+                // Cutting at the last "\" or "/" drops the file name and passes only the folder.
+                process.StartInfo.Arguments = Strings.Left(stroute, stroute.LastIndexOfAny(new[] { '\\', '/' }));
                 process.Start();
                 process.WaitForExit();
                 process.Close();

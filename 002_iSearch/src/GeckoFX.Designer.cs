@@ -2337,7 +2337,7 @@ namespace iSearch
                 {
                     var XDownload = new Process();
                     XDownload.StartInfo.FileName = "explorer.exe";
-                    XDownload.StartInfo.Arguments = Strings.Left(lS.FileName, lS.FileName.LastIndexOf(@"\"));
+                    XDownload.StartInfo.Arguments = Strings.Left(lS.FileName, lS.FileName.LastIndexOfAny(new[] { '\\', '/' }));
                     XDownload.Start();
                     XDownload.WaitForExit();
                     XDownload.Close();
