@@ -11,12 +11,18 @@ namespace Tests
     /// <summary>Drives the browser as a user does; call on the UI thread.</summary>
     internal static class Browser
     {
-        /// <summary>Closes what an earlier test left open and shows a new main window with its first tab.</summary>
-        public static MAinform Open()
+        /// <summary>Closes what an earlier test left open; the cache cleaner is not to run.</summary>
+        public static void CloseAll()
         {
             iSearch.My.MySettingsProperty.Settings.ClearCache = false;
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 form.Dispose();
+        }
+
+        /// <summary>Shows a new main window with its first tab.</summary>
+        public static MAinform Open()
+        {
+            CloseAll();
             MAinform main = iSearch.My.MyProject.Forms.MAinform;
             main.Show();
             Ui.WaitFor(() => main.ActiveMdiChild is GeckoFX);

@@ -18,7 +18,7 @@ namespace Tests
             Ui.Run(() =>
             {
                 Environment.CurrentDirectory = folder;
-                iSearch.My.MySettingsProperty.Settings.ClearCache = false;
+                Browser.CloseAll();
                 string welcome = null;
                 int tabs = 0;
                 Ui.CloseMessageBox(text => welcome = text);
