@@ -108,6 +108,9 @@ namespace Tests
                 Ui.Press(tab.History.Control, Keys.Enter);
                 Browser.Loaded(tab._browser);
                 Assert.Equal(Site.Root + "b5-two.html", tab.address.Text);
+                // The loaded page sits between the options bar and the bottom bar.
+                Assert.InRange(tab._browser.Top, tab.ToolStripX.Bottom, tab.SplitContainer1.Top);
+                Assert.InRange(tab._browser.Bottom, tab.ToolStripX.Bottom, tab.SplitContainer1.Top);
 
                 tab.Clear.PerformClick();
                 Assert.Empty(tab.History.Items);

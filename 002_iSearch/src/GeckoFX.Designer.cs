@@ -1265,7 +1265,7 @@ namespace iSearch
             iStop.Enabled = false;
             iRefresh.Visible = true;
             iRefresh.Enabled = true;
-            PerformLayout();
+            ResumeLayout();
             _browser.Refresh();
             My.MyProject.Forms.MAinform.mStop.Enabled = false;
             My.MyProject.Forms.MAinform.mStop.Visible = false;
