@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using iSearch;
 using Xunit;
@@ -42,6 +43,12 @@ namespace Tests
                 sandbox.KillFirefoxProcessToolStripMenuItem.PerformClick();
                 Assert.Equal("Firefox Process Terminated!", sandbox.stat.Text);
                 Ui.WaitFor(() => !FirefoxRuns() && !sandbox.KillFirefoxProcessToolStripMenuItem.Available);
+
+                // Short processes start and end while the window's timer reads the process list.
+                var others = new Thread(() => { for (int run = 0; run < 30; run++) using (Process process = Process.Start("true")) process.WaitForExit(); });
+                others.Start();
+                Ui.WaitFor(() => !others.IsAlive);
+                Assert.False(sandbox.IsDisposed);
 
                 sandbox.AddFirefoxToSANDBOXToolStripMenuItem.PerformClick();
                 Ui.WaitFor(() => sandbox.KillFirefoxProcessToolStripMenuItem.Available);

@@ -316,9 +316,12 @@ namespace iSearch {
         private bool DetectProcess(string Xprocess) {
             foreach (Process process in Process.GetProcesses()) {
                 // Case-sensitive substring match on the process name: "firefox" matches "firefox"
-                // but not "Firefox".
-                if (process.ProcessName.Contains(Xprocess)) {
-                    return true;
+                // but not "Firefox". A process that ends while the list is read is skipped.
+                try {
+                    if (process.ProcessName.Contains(Xprocess)) {
+                        return true;
+                    }
+                } catch (InvalidOperationException) {
                 }
             }
             return false;
@@ -326,8 +329,11 @@ namespace iSearch {
 
         private bool KillProcess(string Xprocess) {
             foreach (Process process in Process.GetProcesses()) {
-                if (process.ProcessName.Contains(Xprocess)) {
-                    process.Kill();
+                try {
+                    if (process.ProcessName.Contains(Xprocess)) {
+                        process.Kill();
+                    }
+                } catch (InvalidOperationException) {
                 }
             }
             return false;
