@@ -29,6 +29,14 @@ namespace Tests
 
             Directory.Delete(profile, true);
             Assert.Equal(0, RunCleaner(bin));
+
+            // A profile larger than a progress bar's int range.
+            Directory.CreateDirectory(profile);
+            using (var big = File.Create(Path.Combine(profile, "big.sqlite")))
+                big.SetLength(3000000000L);
+            Assert.Equal(0, RunCleaner(bin));
+            Assert.Empty(Directory.GetFiles(profile));
+            Directory.Delete(profile, true);
         }
 
         internal static int RunCleaner(string bin)

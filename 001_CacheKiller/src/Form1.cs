@@ -281,8 +281,9 @@ namespace Cache_Killer
 
             Label1.Text = @"Deleting..." + Conversions.ToString(checked(Fsize + Fsize2 + fsize3));
             // Fsize2 and fsize3 still hold the sizes measured before DeleteFile ran in this tick.
-            // ProgressBar.Value must stay between 0 and Maximum.
-            ProgressBar1.Value = checked((int)(ProgressBar1.Maximum - (Fsize + Fsize2 + fsize3)));
+            // ProgressBar.Value must stay between 0 and Maximum, so a total above Maximum (which
+            // stays 100 when the total is past the int range) gives 0.
+            ProgressBar1.Value = checked((int)Math.Max(0L, ProgressBar1.Maximum - (Fsize + Fsize2 + fsize3)));
             Timer2.Enabled = true;
         }
 
