@@ -68,18 +68,28 @@ namespace Tests
             ((Delegate)typeof(GeckoWebBrowser).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(browser)).DynamicInvoke(browser, e);
         }
 
+        /// <summary>The handlers of the engine's static download event.</summary>
+        public static Delegate[] DownloadHandlers()
+        {
+            var download = (Delegate)typeof(LauncherDialog).GetField("Download", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            return download?.GetInvocationList() ?? new Delegate[0];
+        }
+
         /// <summary>Right-clicks the text and hands on the page menu that the browser fills, without showing it.</summary>
         public static MenuItem[] PageMenu(GeckoWebBrowser browser, string text)
         {
             MenuItem[] items = null;
+            Control shownOn = null;
             EventHandler<GeckoContextMenuEventArgs> take = (sender, e) =>
             {
+                shownOn = e.ContextMenu.SourceControl;
                 items = e.ContextMenu.MenuItems.Cast<MenuItem>().ToArray();
                 e.ContextMenu.MenuItems.Clear();
             };
             browser.ShowContextMenu += take;
             Mouse(browser, text, "OnMouseDown", MouseButtons.Right);
             browser.ShowContextMenu -= take;
+            Xunit.Assert.Null(shownOn); // the engine shows the menu once it is filled
             return items;
         }
     }

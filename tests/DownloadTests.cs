@@ -50,8 +50,9 @@ namespace Tests
             });
         }
 
-        // B9: the bar hides itself after 16 s or on Cancel Download; a download window closed
-        // before the end only minimizes.
+        // B9: the bar shows in the downloading tab alone and hides itself after 16 s or on Cancel
+        // Download; a download window closed before the end only minimizes; a failed download is
+        // not reported as done.
         [Fact]
         public void DownloadBarHidesAndAnUnfinishedWindowStays()
         {
@@ -59,23 +60,44 @@ namespace Tests
             Ui.Run(() =>
             {
                 MAinform main = Browser.Open();
+                GeckoFX first = Browser.Tab(main);
+                main.NewTabToolStripMenuItem.PerformClick();
                 GeckoFX tab = Browser.Go(main, Site.Root + "file.zip");
+                Assert.NotSame(first, tab);
                 Assert.True(tab.ToolStrip2.Visible);
+                Assert.NotEqual(tab.DLX.Text, first.DLX.Text);
+                int handlers = Browser.DownloadHandlers().Length;
+                first.Close();
+                Assert.Equal(handlers - 1, Browser.DownloadHandlers().Length);
                 tab.ToolStripButton3.PerformClick();
                 Assert.False(tab.ToolStrip2.Visible);
 
-                tab = Browser.Go(main, Site.Root + "slow.zip");
+                // A link is downloaded at its own address, upper case kept.
+                tab._browser.Navigate(Site.Root + "slow/Big.zip");
+                Browser.Loaded(tab._browser);
                 Ui.WaitFor(() => !tab.ToolStrip2.Visible, 20);
                 Assert.Equal("", tab.DLX.Text ?? "");
 
                 Ui.ChooseFile(target);
                 tab.ToolStripButton1.PerformClick();
-                Dloadx window = iSearch.My.MyProject.Forms.DContainer.MdiChildren.OfType<Dloadx>().Single();
+                DContainer container = iSearch.My.MyProject.Forms.DContainer;
+                Dloadx window = container.MdiChildren.OfType<Dloadx>().Single();
+                Assert.Equal(Site.Root + "slow/Big.zip", window.urlX.Text);
                 window.Close();
                 Assert.False(window.IsDisposed);
                 Assert.Equal(FormWindowState.Minimized, window.WindowState);
                 Ui.WaitFor(() => window.Text == "Download Completed");
                 Assert.Equal(Site.Zip, File.ReadAllBytes(target));
+
+                tab._browser.Navigate(Site.Root + "gone.zip");
+                Browser.Loaded(tab._browser);
+                Ui.ChooseFile(target + ".gone.zip");
+                tab.ToolStripButton1.PerformClick();
+                window = container.MdiChildren.OfType<Dloadx>().Single(child => child.urlX.Text.EndsWith("gone.zip"));
+                Ui.WaitFor(() => window.Text == "Download Failed");
+                Assert.DoesNotContain(container.DLoad.DropDownItems.Cast<ToolStripItem>(), item => item.Text.StartsWith("File Downloaded : gone"));
+                window.Close();
+                Assert.True(window.IsDisposed);
             });
         }
     }

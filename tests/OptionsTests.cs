@@ -46,7 +46,7 @@ namespace Tests
             {
                 MAinform main = Browser.Open();
                 string said = null;
-                foreach (string[] entry in new[] { new[] { "", "8080" }, new[] { "127.0.0.1", "80" } })
+                foreach (string[] entry in new[] { new[] { "", "8080" }, new[] { "127.0.0.1", "80" }, new[] { "127.0.0.1", "80a0" }, new[] { "127.0.0.1", "70000" } })
                 {
                     main.ProxyToolStripMenuItem.PerformClick();
                     ProxyForm proxy = iSearch.My.MyProject.Forms.ProxyForm;
@@ -100,7 +100,7 @@ namespace Tests
                 Assert.Equal("", File.ReadAllText(file));
                 iSearch.My.MyProject.Forms.sample.Close();
 
-                File.WriteAllText(file, "// iSearch\nuser_pref(\"browser.startup.homepage\", \"about:blank\");\nuser_pref(\"app.update.enabled\", false);\nuser_pref(\"network.http.max-connections\", 48);\n");
+                File.WriteAllText(file, "// iSearch\nuser_pref(\"browser.startup.homepage\", \"about:blank\");\n\nuser_pref(\"app.update.enabled\", false);\nuser_pref(\"network.http.max-connections\", 48);\n");
                 main.PrefsToolStripMenuItem.PerformClick();
                 sample prefs = iSearch.My.MyProject.Forms.sample;
                 Assert.Contains("user_pref(\"app.update.enabled\", false);", prefs.TextBox3.Text);
@@ -108,7 +108,8 @@ namespace Tests
                 prefs.Button1.PerformClick();
 
                 Assert.Equal(new[] { "browser.startup.homepage about:blank", "app.update.enabled false", "network.http.max-connections 48", "" }, prefs.TextBox2.Lines);
-                Assert.Equal("about:blank", ((string)GeckoPreferences.User["browser.startup.homepage"]).Trim());
+                Assert.Equal("about:blank", GeckoPreferences.User["browser.startup.homepage"]);
+                Assert.Equal(false, GeckoPreferences.User["app.update.enabled"]);
                 Assert.Equal(48, GeckoPreferences.User["network.http.max-connections"]);
                 Assert.EndsWith("user_pref(\"added\", 1);", File.ReadAllText(file));
                 Assert.StartsWith("// iSearch", File.ReadAllText(file));

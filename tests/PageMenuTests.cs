@@ -104,7 +104,12 @@ namespace Tests
                 Assert.NotSame(tab, opened);
                 Browser.Loaded(opened._browser);
                 Assert.Equal(Site.Root + "other.html", opened.address.Text);
+                // A plain click makes no hidden tab.
+                int handlers = Browser.DownloadHandlers().Length;
+                Browser.Mouse(tab._browser, "Hello", "OnMouseDown", MouseButtons.Left);
+                Assert.Equal(handlers, Browser.DownloadHandlers().Length);
 
+                Browser.Mouse(tab._browser, "other.html");
                 Browser.Raise(tab._browser, "DomMouseDown", new GeckoDomMouseEventArgs(GeckoMouseButton.Left, true, true));
                 Preview preview = iSearch.My.MyProject.Forms.Preview;
                 Browser.Loaded(preview.GeckoWebBrowser1);

@@ -37,8 +37,10 @@ namespace Tests
         private static void Serve(HttpListenerContext context)
         {
             string path = context.Request.Url.AbsolutePath;
-            Hits.AddOrUpdate(path, 1, (key, count) => count + 1);
+            int hits = Hits.AddOrUpdate(path, 1, (key, count) => count + 1);
             byte[] body;
+            if (path.StartsWith("/gone") && hits > 1)
+                context.Response.StatusCode = 404; // gone after the first request
             if (path.StartsWith("/slow"))
                 Thread.Sleep(4000);
             if (path.EndsWith(".zip"))

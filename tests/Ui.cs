@@ -33,8 +33,7 @@ namespace Tests
         /// </summary>
         private static void DisposeAll()
         {
-            var download = (Delegate)typeof(Gecko.LauncherDialog).GetField("Download", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            foreach (Form form in Application.OpenForms.Cast<Form>().Concat(download?.GetInvocationList().Select(handler => handler.Target).OfType<Form>() ?? new Form[0]).ToList())
+            foreach (Form form in Application.OpenForms.Cast<Form>().Concat(Browser.DownloadHandlers().Select(handler => handler.Target).OfType<Form>()).ToList())
                 form.Dispose();
             GC.Collect();
             GC.WaitForPendingFinalizers();

@@ -48,6 +48,15 @@ namespace iSearch
             int num6 = checked(FileName.Text.IndexOf(":") + 2);
             num = checked(test - num6);
 
+            // A failed or cancelled transfer is not reported as done, and its window may be closed.
+            if (e.Error != null || e.Cancelled)
+            {
+                Text = "Download Failed";
+                Stat.Text = Text;
+                imbool = true;
+                return;
+            }
+
             Stat.Text = "Download Completed...Click to Open the Directory.";
             Timer1.Enabled = true;
             Text = "Download Completed";

@@ -47,6 +47,9 @@ namespace iSearch
                 {
                     components.Dispose();
                 }
+
+                // The engine's download event is static: a destroyed tab leaves it.
+                LDialog = null;
             }
             finally
             {
@@ -1344,7 +1347,7 @@ namespace iSearch
 
             string[] ImageviewerArray = { "bmp", "jpg", "tiff", "wmf", "png", "ico", "icns", "gif", "emf", "dib", "jpeg", "tif", "jpe", "jfif" };
 
-            e.ContextMenu.Show(_browser, Control.MousePosition);
+            // The engine shows the menu after this handler has filled it.
             e.ContextMenu.MenuItems.Add("Browse Selected");
             var SaveLinkABs = e.ContextMenu.MenuItems.Add("Open Link in New Tab");
             var SaveLinkABs2 = e.ContextMenu.MenuItems.Add("Copy Link Location");
@@ -1464,7 +1467,7 @@ namespace iSearch
                 }
 
                 // *********Image context enable*********
-                if (e.ToString() != e.ImageSrc.ToString())
+                if (e.ImageSrc.ToString() != string.Empty)
                 {
                     e.ContextMenu.MenuItems[3].Enabled = true;
                     e.ContextMenu.MenuItems[14].Enabled = true;
@@ -1507,10 +1510,10 @@ namespace iSearch
                 {
                     if (string.IsNullOrEmpty(ilinkx))
                     {
-                        if (address.Text.Contains(MediaPlayerArray[encounter]))
+                        if (MediaPlayerArray.Any(address.Text.Contains))
                             ilinkx = address.Text;
                     }
-                    else if (_browser.StatusText.Contains(MediaPlayerArray[encounter]))
+                    else if (MediaPlayerArray.Any(_browser.StatusText.Contains))
                         ilinkx = _browser.StatusText;
                 }
 
@@ -1553,6 +1556,7 @@ namespace iSearch
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
+                _ = MessageBox.Show("Link not available", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 ProjectData.ClearProjectError();
             }
         }
@@ -1605,9 +1609,9 @@ namespace iSearch
                                     }
                                     try
                                     {
-                                        i2 = checked(PlayerX.ToLower().ToString().LastIndexOf(@"imgurl=") + 7);
+                                        i2 = PlayerX.ToLower().ToString().LastIndexOf(@"imgurl=");
                                         if (i2 != -1)
-                                            GRes = Strings.Right(PlayerX, checked(Strings.Len(PlayerX) - i2));
+                                            GRes = Strings.Right(PlayerX, checked(Strings.Len(PlayerX) - i2 - 7));
                                         PlayerX = Strings.Replace(PlayerX, "%2F", @"/", 1, -1, CompareMethod.Binary);
                                         PlayerX = Strings.Replace(PlayerX, "%252B", @"/", 1, -1, CompareMethod.Binary);
                                     }
@@ -1914,7 +1918,6 @@ namespace iSearch
                 }
 
                 resUlt = sender.ToString();
-                var newformX = new GeckoFX();
                 if (e.Button != GeckoMouseButton.Right)
                 {
                     if (e.CtrlKey)
@@ -1936,7 +1939,7 @@ namespace iSearch
                                         if (LinkxX.Contains("Waiting for"))
                                         {
                                             LinkxX = Strings.Replace(LinkxX, "Waiting for", " ", 1, -1, CompareMethod.Binary);
-                                            LinkxX = Strings.LTrim(resUlt);
+                                            LinkxX = Strings.LTrim(LinkxX);
                                         }
                                         else
                                         {
@@ -1971,6 +1974,7 @@ namespace iSearch
                         }
                         else
                         {
+                            var newformX = new GeckoFX();
                             newformX.MdiParent = My.MyProject.Forms.MAinform;
                             newformX.Show();
                             newformX._browser.Navigate(sender.ToString());
@@ -1995,7 +1999,7 @@ namespace iSearch
                 }
                 else
                 {
-                    _browser.Navigate("http://www.google.com/search?q=" + address.Text + "&hl=en_iSearchExplorer2");
+                    _browser.Navigate("http://www.google.com/search?q=" + Uri.EscapeDataString(address.Text) + "&hl=en_iSearchExplorer2");
                 }
 
                 Label1.Text = "Navigating...." + address.Text;
@@ -2252,7 +2256,7 @@ namespace iSearch
             var newformX = new GeckoFX();
             newformX.MdiParent = My.MyProject.Forms.MAinform;
             newformX.Show();
-            newformX.address.Text = "http://www.google.com/search?q=" + Conversions.ToString(sender) + "&hl=en_iSearchExplorer2";
+            newformX.address.Text = "http://www.google.com/search?q=" + Uri.EscapeDataString(Conversions.ToString(sender)) + "&hl=en_iSearchExplorer2";
             newformX.iGo.PerformClick();
             My.MyProject.Computer.Clipboard.Clear();
         }
@@ -2371,10 +2375,13 @@ namespace iSearch
 
         private void LDialog_Download(object sender, Gecko.LauncherDialogEvent e)
         {
+            // Every tab hears the engine's download event; the active tab takes the download.
+            if (!ReferenceEquals(MdiParent?.ActiveMdiChild, this))
+                return;
             try
             {
                 A = true;
-                Fileext2 = Strings.Trim(e.Url.ToLower().ToString());
+                Fileext2 = Strings.Trim(e.Url.ToString());
                 StrX = e.Filename;
                 savex.InitialDirectory = Conversions.ToString(KnownFolder.Downloads);
                 savex.RestoreDirectory = true;
@@ -2385,7 +2392,7 @@ namespace iSearch
                 int ixD = StrX.LastIndexOf(".");
                 int Flen = Strings.Len(StrX);
                 int len2 = checked(Flen - ixD - 1);
-                if (Operators.CompareString(Strings.Right(Fileext2, 4), "html", false) != 0)
+                if (Operators.CompareString(Strings.Right(Fileext2, 4), "html", true) != 0)
                     savex.Filter = Strings.UCase(Strings.Right(StrX, len2)) + " File |*." + Strings.Right(StrX, len2) + "";
                 else
                 {
@@ -2445,7 +2452,7 @@ namespace iSearch
                 int g;
                 if (My.MyProject.Forms.DContainer.DLoad.DropDownItems.Count > 1)
                     ss = "Files";
-                for (c = 0, g = My.MyProject.Forms.DContainer.DLoad.DropDownItems.Count; c <= g; c++)
+                for (c = 0, g = My.MyProject.Forms.DContainer.DLoad.DropDownItems.Count; c < g; c++)
                 {
                     if (My.MyProject.Forms.DContainer.DLoad.DropDownItems[c].Text.StartsWith("File Downloaded :"))
                         y = checked(y + 1);
@@ -2581,7 +2588,7 @@ namespace iSearch
         private void QButton1_Click(object sender, EventArgs e)
         {
             _browser = _browser;
-            address.Text = "http://www.google.com/search?q=" + QTextBox1.Text + "&hl=en_iSearchExplorer2";
+            address.Text = "http://www.google.com/search?q=" + Uri.EscapeDataString(QTextBox1.Text) + "&hl=en_iSearchExplorer2";
             iGo.PerformClick();
         }
 

@@ -56,14 +56,17 @@ namespace iSearch
         private void OpenLinkInTabToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string url;
-            // The link address comes from the browser's status text, so the new tab opens whatever
-            // that text holds at click time.
+            // The link address comes from the shown tab's browser's status text, so the new tab
+            // opens whatever that text holds at click time.
             url = HMSBrowser.StatusText;
             HMSTAB.AddTab(Conversions.ToString(url));
         }
 
         private void HMSTAB_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // HMSBrowser is the browser of the tab on show, so its menu and status text are the page's.
+            if (HMSTAB.SelectedTab != null)
+                HMSBrowser = (WebBrowser)HMSTAB.SelectedTab.Controls[0];
         }
     }
 }

@@ -230,7 +230,7 @@ namespace iSearch {
         private void ShowNewForm(object sender, EventArgs e) {
             SuspendLayout();
             try {
-                OpenFileDialog dialog = new OpenFileDialog();
+                using OpenFileDialog dialog = new OpenFileDialog();
                 dialog.Filter = "Firefox Executable Only (*.exe)|*.exe";
                 dialog.Title = "Open Firefox Executable File Only";
                 dialog.Multiselect = false;
@@ -304,10 +304,14 @@ namespace iSearch {
                 Thread.Sleep(500);
                 // processes[0] is whichever firefox process the system lists first, not
                 // necessarily the one just started. With none running, the index throws and the
-                // catch ends this run quietly.
-                SetParent(processes[0].MainWindowHandle, TableLayoutPanel1.Handle);
-                ShowWindow(processes[0].MainWindowHandle, SW_NORMAL);
-                stat.Text = "Done Loading of  " + processes[0].ProcessName.ToString();
+                // catch ends this run quietly. The window's own thread does the placing and the
+                // status text; Invoke hands its exceptions back here.
+                Invoke(new Action(() =>
+                {
+                    SetParent(processes[0].MainWindowHandle, TableLayoutPanel1.Handle);
+                    ShowWindow(processes[0].MainWindowHandle, SW_NORMAL);
+                    stat.Text = "Done Loading of  " + processes[0].ProcessName.ToString();
+                }));
                 BackgroundWorker1.CancelAsync();
             } catch (Exception) {
             }

@@ -58,9 +58,11 @@ namespace iSearch
 
         private void Button1_Click(object sender, EventArgs e)
         {
-            // Both checks always run. The address must be non-empty, and the port must be 4 or 5
-            // characters long (MaxLength is 5), so "8080" passes and "80" is rejected.
-            if (!(Operators.CompareString(txtProxy.Text, string.Empty, false) == 0) & Strings.Len(txtPort.Text) >= 4)
+            // All checks always run. The address must be non-empty, and the port must be 4 or 5
+            // characters long (MaxLength is 5) and a number from 1 to 65535, so "8080" passes and
+            // "80", "80a0" and "70000" are rejected.
+            int port;
+            if (!(Operators.CompareString(txtProxy.Text, string.Empty, false) == 0) & Strings.Len(txtPort.Text) >= 4 & int.TryParse(txtPort.Text, out port) & port >= 1 & port <= 65535)
             {
                 Gecko.GeckoPreferences.User["network.proxy.http"] = txtProxy.Text;
                 Gecko.GeckoPreferences.User["network.proxy.http_port"] = Conversions.ToInteger(txtPort.Text);

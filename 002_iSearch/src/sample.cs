@@ -122,10 +122,11 @@ namespace iSearch {
                 
                 QProgressBar1.MaxValue = Conversions.ToInteger(Conversions.ToString(TextBox1.Lines.Length));
                 
-                for(_para5 = 0; _para5 <= TextBox1.Lines.Length; _para5++) {
+                for(_para5 = 0; _para5 < TextBox1.Lines.Length; _para5++) {
                     
-                    // Only lines starting exactly with // are skipped.
-                    if (!_lines[_para5].StartsWith("//")) {
+                    // Lines starting exactly with // and lines without a comma (blank ones among
+                    // them) are skipped.
+                    if (!_lines[_para5].StartsWith("//") & _lines[_para5].Contains(",")) {
                         
                         // For " a.b", true ", the comma is at index 5, so Left(line, 4) gives "
                         // a.b" and drops the name's closing quote.
@@ -141,7 +142,7 @@ namespace iSearch {
                         
                         _para4 = Strings.Right(_lines[_para5], _para2);
                         
-                        _para4 = Strings.Replace(_para4, "\"", " ", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
+                        _para4 = Strings.Trim(Strings.Replace(_para4, "\"", " ", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary));
                         
                         TextBox2.AppendText(Strings.LTrim(_para3) + " " + Strings.Trim(_para4.ToString()) + "\r\n");
                         
