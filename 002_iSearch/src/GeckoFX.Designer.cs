@@ -1491,7 +1491,6 @@ namespace iSearch
 
         private void SaveLink2_As()
         {
-            int encounter = default;
             try
             {
                 int c, d;
