@@ -62,31 +62,30 @@ namespace iSearch {
             catch (System.Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
-                System.Exception exp = exception1;
                 ProjectData.ClearProjectError();
             }
         }
         
         private void sample_Load(object sender, System.EventArgs e) {
             // The path depends on the process working directory.
-            string _para1 = (Environment.CurrentDirectory + "\\iSearch_Pref.js");
-            string _para2;
-            string _para3 = "user_pref(\"";
-            if (File.Exists(_para1)) {
+            string prefsPath = (Environment.CurrentDirectory + "\\iSearch_Pref.js");
+            string prefsText;
+            string prefPrefix = "user_pref(\"";
+            if (File.Exists(prefsPath)) {
                 
-                _para2 = File.ReadAllText(_para1);
+                prefsText = File.ReadAllText(prefsPath);
                 
-                TextBox3.Text = _para2;
+                TextBox3.Text = prefsText;
                 
                 // Each pass replaces every occurrence, so a line such as user_pref("a.b", true);
                 // becomes " a.b", true " in the hidden TextBox1.
-                while(_para2.Contains("user_pref(") & _para2.Contains(");")) {
+                while(prefsText.Contains("user_pref(") & prefsText.Contains(");")) {
                     
-                    _para2 = Strings.Replace(_para2, _para3, " ", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
+                    prefsText = Strings.Replace(prefsText, prefPrefix, " ", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
                     
-                    _para2 = Strings.Replace(_para2, ");", " ", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
+                    prefsText = Strings.Replace(prefsText, ");", " ", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
                     
-                    TextBox1.Text = _para2;
+                    TextBox1.Text = prefsText;
                     
                 }
                 
@@ -96,9 +95,9 @@ namespace iSearch {
                 
                 // File.Create leaves the stream open, so it is disposed here to release the file
                 // for the rewrite on save.
-                File.Create(_para1).Dispose();
+                File.Create(prefsPath).Dispose();
                 
-                Interaction.MsgBox("iSearch Prefs is created in this directory :" + _para1, Microsoft.VisualBasic.MsgBoxStyle.OkOnly, null);
+                Interaction.MsgBox("iSearch Prefs is created in this directory :" + prefsPath, Microsoft.VisualBasic.MsgBoxStyle.OkOnly, null);
                 
             }
             
@@ -108,43 +107,43 @@ namespace iSearch {
             
             TextBox2.Clear();
             
-            int _para1;
-            int _para2;
-            string _para3;
-            string _para4;
-            int _para5;
-            string[] _lines;
-            int _para6;
+            int valueStart;
+            int valueLength;
+            string prefName;
+            string prefValue;
+            int lineIndex;
+            string[] lines;
+            int commaIndex;
             
             try {
                 
-                _lines = TextBox1.Lines;
+                lines = TextBox1.Lines;
                 
-                QProgressBar1.MaxValue = Conversions.ToInteger(Conversions.ToString(TextBox1.Lines.Length));
+                QProgressBar1.MaxValue = TextBox1.Lines.Length;
                 
-                for(_para5 = 0; _para5 < TextBox1.Lines.Length; _para5++) {
+                for(lineIndex = 0; lineIndex < TextBox1.Lines.Length; lineIndex++) {
                     
                     // Lines starting exactly with // and lines without a comma (blank ones among
                     // them) are skipped.
-                    if (!_lines[_para5].StartsWith("//") & _lines[_para5].Contains(",")) {
+                    if (!lines[lineIndex].StartsWith("//") & lines[lineIndex].Contains(",")) {
                         
                         // For " a.b", true ", the comma is at index 5, so Left(line, 4) gives "
                         // a.b" and drops the name's closing quote.
-                        _para6 = _lines[_para5].LastIndexOf(",");
+                        commaIndex = lines[lineIndex].LastIndexOf(",");
                         
-                        _para3 = Strings.Left(_lines[_para5], (_para6 - 1));
+                        prefName = Strings.Left(lines[lineIndex], (commaIndex - 1));
                         
                         // The ", " match is at 5, so this is 6 and Right(line, 12 - 6) gives "
                         // true ".
-                        _para1 = (_lines[_para5].LastIndexOf(", ") + 1);
+                        valueStart = (lines[lineIndex].LastIndexOf(", ") + 1);
                         
-                        _para2 = (Strings.Len(_lines[_para5]) - _para1);
+                        valueLength = (Strings.Len(lines[lineIndex]) - valueStart);
                         
-                        _para4 = Strings.Right(_lines[_para5], _para2);
+                        prefValue = Strings.Right(lines[lineIndex], valueLength);
                         
-                        _para4 = Strings.Trim(Strings.Replace(_para4, "\"", " ", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary));
+                        prefValue = Strings.Trim(Strings.Replace(prefValue, "\"", " ", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary));
                         
-                        TextBox2.AppendText(Strings.LTrim(_para3) + " " + Strings.Trim(_para4.ToString()) + "\r\n");
+                        TextBox2.AppendText(Strings.LTrim(prefName) + " " + Strings.Trim(prefValue) + "\r\n");
                         
                         // The value is stored as text, then as yes/no, then as a number. Each
                         // success overwrites the one before, so the last conversion that succeeds
@@ -152,44 +151,41 @@ namespace iSearch {
                         // integer.
                         try {
                             
-                            GeckoPreferences.User[("" + Strings.LTrim(_para3) + "")] = (object)_para4;
+                            GeckoPreferences.User[Strings.LTrim(prefName)] = prefValue;
                             
                         }
                         
-                        catch (System.Exception exception1) { // Catch
+                        catch (System.Exception exception1) {
                             ProjectData.SetProjectError(exception1);
-                            System.Exception exp = exception1;
                             ProjectData.ClearProjectError();
                             
                         }
                         
                         try {
                             
-                            GeckoPreferences.User[("" + Strings.LTrim(_para3) + "")] = (object)Conversions.ToBoolean(_para4);
+                            GeckoPreferences.User[Strings.LTrim(prefName)] = Conversions.ToBoolean(prefValue);
                             
                         }
                         
-                        catch (System.Exception exception2) { // Catch
+                        catch (System.Exception exception2) {
                             ProjectData.SetProjectError(exception2);
-                            System.Exception exp = exception2;
                             ProjectData.ClearProjectError();
                             
                         }
                         
                         try {
                             
-                            GeckoPreferences.User[("" + Strings.LTrim(_para3) + "")] = (object)Conversions.ToInteger(_para4);
+                            GeckoPreferences.User[Strings.LTrim(prefName)] = Conversions.ToInteger(prefValue);
                             
                         }
                         
-                        catch (System.Exception exception3) { // Catch
+                        catch (System.Exception exception3) {
                             ProjectData.SetProjectError(exception3);
-                            System.Exception exp = exception3;
                             ProjectData.ClearProjectError();
                             
                         }
                         
-                        QProgressBar1.Value = Conversions.ToInteger(Conversions.ToString(TextBox2.Lines.Length));
+                        QProgressBar1.Value = TextBox2.Lines.Length;
                         
                         Button1.Enabled = false;
                         
@@ -199,15 +195,14 @@ namespace iSearch {
                 
             }
             
-            catch (System.Exception exception4) { // Catch
+            catch (System.Exception exception4) {
                 // An error stops the loop early, but the finally block still runs.
                 ProjectData.SetProjectError(exception4);
-                System.Exception exp = exception4;
                 ProjectData.ClearProjectError();
                 
             }
             
-            finally { // Finally
+            finally {
                 
                 // Whatever happens, the file is rewritten from the left box with leading
                 // whitespace trimmed, and then the form is disposed.
