@@ -19,7 +19,7 @@ namespace iSearch
             StyleChanged += new EventHandler(Dloadx_StyleChanged);
             __ENCAddToList(this);
             download = new System.Net.WebClient();
-            imbool = false;
+            canClose = false;
 
             InitializeComponent();
         }

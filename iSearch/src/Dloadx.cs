@@ -12,22 +12,22 @@ namespace iSearch
 {
     public partial class Dloadx : Form
     {
-        int intX;
+        int downloadNumber;
 
-        bool imbool;
+        bool canClose;
 
         private void Button1_Click(object sender, EventArgs e)
         {
-            int num;
+            int pathLength;
             // Directory.Text holds a label followed by a path. The path starts two past the
             // label's colon, the first ":". For example, "Directory: C:\d\f.zip" has length 21 and
             // its first colon is at index 9, so Right keeps 21 - 11 = 10 characters, giving
             // "C:\d\f.zip"; "Directory: /d/f.zip" gives "/d/f.zip" the same way.
-            int test = Strings.Len(Directory.Text);
-            int num4 = checked(Directory.Text.IndexOf(":") + 2);
-            num = checked(test - num4);
+            int directoryLength = Strings.Len(Directory.Text);
+            int pathStart = checked(Directory.Text.IndexOf(":") + 2);
+            pathLength = checked(directoryLength - pathStart);
 
-            download.DownloadFileAsync(new Uri(urlX.Text), Strings.Right(Strings.Trim(Directory.Text), num));
+            download.DownloadFileAsync(new Uri(urlX.Text), Strings.Right(Strings.Trim(Directory.Text), pathLength));
             download.DownloadProgressChanged += new DownloadProgressChangedEventHandler(download_DownloadProgressChanged);
             download.DownloadFileCompleted += new AsyncCompletedEventHandler(download_DownloadFileCompleted);
             Button1.Enabled = false;
@@ -36,24 +36,24 @@ namespace iSearch
         private void download_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
             // Label2.Text holds this download's 1-based position in the DLoad menu, so the menu
-            // index is intX - 1.
-            intX = Conversions.ToInteger(Label2.Text);
-            int num;
-            int num2;
-            int num3;
-            int test = Strings.Len(FileName.Text);
+            // index is downloadNumber - 1.
+            downloadNumber = Conversions.ToInteger(Label2.Text);
+            int fileNameLength;
+            int pathLength;
+            int directoryLength;
+            int nameLength = Strings.Len(FileName.Text);
             // Adding 2 skips past the label's colon and the space after it. For example,
             // "FileName: a.zip" has length 15 and its colon is at index 8, which leaves 5
             // characters: "a.zip".
-            int num6 = checked(FileName.Text.IndexOf(":") + 2);
-            num = checked(test - num6);
+            int nameStart = checked(FileName.Text.IndexOf(":") + 2);
+            fileNameLength = checked(nameLength - nameStart);
 
             // A failed or cancelled transfer is not reported as done, and its window may be closed.
             if (e.Error != null || e.Cancelled)
             {
                 Text = "Download Failed";
                 Stat.Text = Text;
-                imbool = true;
+                canClose = true;
                 return;
             }
 
@@ -61,34 +61,33 @@ namespace iSearch
             Timer1.Enabled = true;
             Text = "Download Completed";
 
-            num3 = Strings.Len(Directory.Text);
-            int num7 = checked(Directory.Text.IndexOf(":") + 2);
-            num2 = checked(num3 - num7);
-            string stroute = Strings.Right(Strings.Trim(Directory.Text), num2);
+            directoryLength = Strings.Len(Directory.Text);
+            int pathStart = checked(Directory.Text.IndexOf(":") + 2);
+            pathLength = checked(directoryLength - pathStart);
+            string filePath = Strings.Right(Strings.Trim(Directory.Text), pathLength);
 
-            // Failures while updating the menu are swallowed, so imbool is still set below.
+            // Failures while updating the menu are swallowed, so canClose is still set below.
             try
             {
-                MyProject.Forms.DContainer.DLoad.DropDownItems[checked(intX - 1)].Text = ("File Downloaded : " + Strings.Right(FileName.Text, num)) + " //" + Strings.Left(stroute, stroute.LastIndexOfAny(new[] { '\\', '/' }));
-                MyProject.Forms.DContainer.iHist.Text = MyProject.Forms.DContainer.DLoad.DropDownItems[checked(intX - 1)].Text;
+                MyProject.Forms.DContainer.DLoad.DropDownItems[checked(downloadNumber - 1)].Text = ("File Downloaded : " + Strings.Right(FileName.Text, fileNameLength)) + " //" + Strings.Left(filePath, filePath.LastIndexOfAny(new[] { '\\', '/' }));
+                MyProject.Forms.DContainer.iHist.Text = MyProject.Forms.DContainer.DLoad.DropDownItems[checked(downloadNumber - 1)].Text;
             }
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exception = ex;
                 ProjectData.ClearProjectError();
             }
             // Once this is true, FormClosing lets the form close instead of minimizing it.
-            imbool = true;
+            canClose = true;
         }
 
         private void download_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
-            intX = Conversions.ToInteger(Label2.Text);
-            int num;
-            int test = Strings.Len(FileName.Text);
-            int num5 = checked(FileName.Text.IndexOf(":") + 2);
-            num = checked(test - num5);
+            downloadNumber = Conversions.ToInteger(Label2.Text);
+            int fileNameLength;
+            int nameLength = Strings.Len(FileName.Text);
+            int nameStart = checked(FileName.Text.IndexOf(":") + 2);
+            fileNameLength = checked(nameLength - nameStart);
 
             long totalBytesToReceive = e.TotalBytesToReceive;
             long bytesReceived = e.BytesReceived;
@@ -99,19 +98,17 @@ namespace iSearch
             // At 100 the title and status are left for the completion handler to set.
             if (pc < 100)
             {
-                Text = ("Downloading " + Strings.Right(Strings.Trim(FileName.Text), num)) + " - " + Conversions.ToString(pc) + " % completed";
+                Text = ("Downloading " + Strings.Right(Strings.Trim(FileName.Text), fileNameLength)) + " - " + Conversions.ToString(pc) + " % completed";
                 Stat.Text = Text;
             }
 
             try
             {
-                MyProject.Forms.DContainer.DLoad.DropDownItems[checked(intX - 1)].Text = Text;
+                MyProject.Forms.DContainer.DLoad.DropDownItems[checked(downloadNumber - 1)].Text = Text;
             }
-            catch (Exception exception_temp)
+            catch (Exception ex)
             {
-                ProjectData.SetProjectError(exception_temp);
-                Exception ex = exception_temp;
-
+                ProjectData.SetProjectError(ex);
                 ProjectData.ClearProjectError();
             }
         }
@@ -120,15 +117,14 @@ namespace iSearch
         {
             try
             {
-                intX = Conversions.ToInteger(Label2.Text);
+                downloadNumber = Conversions.ToInteger(Label2.Text);
                 Timer1.Enabled = false;
                 Dispose();
                 Close();
             }
-            catch (Exception exception_temp)
+            catch (Exception ex)
             {
-                ProjectData.SetProjectError(exception_temp);
-                Exception ex = exception_temp;
+                ProjectData.SetProjectError(ex);
                 Close();
 
                 ProjectData.ClearProjectError();
@@ -137,29 +133,27 @@ namespace iSearch
 
         private void Stat_Click(object sender, EventArgs e)
         {
-            int num;
-            int test = Strings.Len(Directory.Text);
-            int num4 = checked(Directory.Text.IndexOf(":") + 2);
-            num = checked(test - num4);
+            int pathLength;
+            int directoryLength = Strings.Len(Directory.Text);
+            int pathStart = checked(Directory.Text.IndexOf(":") + 2);
+            pathLength = checked(directoryLength - pathStart);
 
-            string stroute = Strings.Right(Strings.Trim(Directory.Text), num);
+            string filePath = Strings.Right(Strings.Trim(Directory.Text), pathLength);
 
             try
             {
                 Process process = new Process();
                 process.StartInfo.FileName = "explorer.exe";
                 // Cutting at the last "\" or "/" drops the file name and passes only the folder.
-                process.StartInfo.Arguments = Strings.Left(stroute, stroute.LastIndexOfAny(new[] { '\\', '/' }));
+                process.StartInfo.Arguments = Strings.Left(filePath, filePath.LastIndexOfAny(new[] { '\\', '/' }));
                 process.Start();
                 process.WaitForExit();
                 process.Close();
                 process.Dispose();
             }
-            catch (Exception exception_temp)
+            catch (Exception ex)
             {
-                ProjectData.SetProjectError(exception_temp);
-                Exception ex = exception_temp;
-
+                ProjectData.SetProjectError(ex);
                 ProjectData.ClearProjectError();
             }
         }
@@ -168,7 +162,7 @@ namespace iSearch
         {
             // Before the download completes, closing is cancelled and the window is minimized, so
             // the transfer keeps running.
-            if (imbool)
+            if (canClose)
             {
                 Dispose();
                 Close();
@@ -182,10 +176,9 @@ namespace iSearch
 
         private void Timer2_Tick(object sender, EventArgs e)
         {
-            int num2 = 0;
-            int num = checked(MyProject.Forms.DContainer.DLoad.DropDownItems.Count);
+            int itemCount = MyProject.Forms.DContainer.DLoad.DropDownItems.Count;
             // Walking backwards keeps RemoveAt from shifting items that have not been checked yet.
-            for (int i = checked(num - 1); i >= num2; i--)
+            for (int i = checked(itemCount - 1); i >= 0; i--)
             {
                 if (MyProject.Forms.DContainer.DLoad.DropDownItems[i].Text.Contains("File Downloaded :"))
                     MyProject.Forms.DContainer.DLoad.DropDownItems.RemoveAt(i);
