@@ -1141,7 +1141,7 @@ namespace iSearch
         private void DisplayPageTitle()
         {
             string Title = _browser.DocumentTitle;
-            if (Title == string.Empty | address.Text == Strings.Trim("about:blank"))
+            if (Title == string.Empty | address.Text == "about:blank")
                 Text = "Welcome To iSearch";
             else
                 Text = Title;
@@ -1152,7 +1152,7 @@ namespace iSearch
             e.Cancel = true;
             try
             {
-                var newformX = new GeckoFX();
+                var newTab = new GeckoFX();
                 if (_browser.CanCopyLinkLocation)
                 {
                     My.MyProject.Computer.Clipboard.Clear();
@@ -1177,9 +1177,9 @@ namespace iSearch
                 {
                     if (!sender.ToString().EndsWith("#"))
                     {
-                        newformX.MdiParent = My.MyProject.Forms.MAinform;
-                        newformX.Show();
-                        newformX._browser.Navigate(Conversions.ToString(sender));
+                        newTab.MdiParent = My.MyProject.Forms.MAinform;
+                        newTab.Show();
+                        newTab._browser.Navigate(Conversions.ToString(sender));
                     }
                     else
                     {
@@ -1200,51 +1200,28 @@ namespace iSearch
 
         private void _browser_SecurityStateChanged(object sender, EventArgs e)
         {
-            var xItem = Security;
             switch (_browser.SecurityState)
             {
                 case GeckoSecurityState.Secure:
-                    {
-                        {
-                            var withBlock = xItem;
-                            withBlock.Image = My.Resources.Resources.strong;
-                            withBlock.Text = GeckoSecurityState.Secure.ToString();
-                            break;
-                        }
-                    }
+                    Security.Image = My.Resources.Resources.strong;
+                    Security.Text = GeckoSecurityState.Secure.ToString();
+                    break;
 
                 case GeckoSecurityState.Insecure:
-                    {
-                        {
-                            var withBlock1 = xItem;
-                            withBlock1.Image = My.Resources.Resources.unlock;
-                            withBlock1.Text = GeckoSecurityState.Insecure.ToString();
-                            break;
-                        }
-                    }
+                    Security.Image = My.Resources.Resources.unlock;
+                    Security.Text = GeckoSecurityState.Insecure.ToString();
+                    break;
 
                 case GeckoSecurityState.Broken:
-                    {
-                        {
-                            var withBlock2 = xItem;
-                            withBlock2.Image = My.Resources.Resources.mix;
-                            withBlock2.Text = GeckoSecurityState.Broken.ToString();
-                            break;
-                        }
-                    }
+                    Security.Image = My.Resources.Resources.mix;
+                    Security.Text = GeckoSecurityState.Broken.ToString();
+                    break;
 
                 default:
-                    {
-                        {
-                            var withBlock3 = xItem;
-                            withBlock3.Image = My.Resources.Resources.strong;
-                            withBlock3.Text = "";
-                            break;
-                        }
-                    }
+                    Security.Image = My.Resources.Resources.strong;
+                    Security.Text = "";
+                    break;
             }
-
-            xItem = null;
         }
 
         private void _browser_CanGoBackChanged(object sender, EventArgs e)
@@ -1482,11 +1459,11 @@ namespace iSearch
 
         private void About_Isearch()
         {
-            var newformX = new GeckoFX();
-            newformX.MdiParent = My.MyProject.Forms.MAinform;
-            newformX.Show();
-            newformX.address.Text = "http://project-home.example/";
-            newformX.iGo.PerformClick();
+            var newTab = new GeckoFX();
+            newTab.MdiParent = My.MyProject.Forms.MAinform;
+            newTab.Show();
+            newTab.address.Text = "http://project-home.example/";
+            newTab.iGo.PerformClick();
         }
 
         private void SaveLink2_As()
@@ -1562,7 +1539,6 @@ namespace iSearch
 
         private string SaveI2(string DnsX, string[] Aarray, int encounter)
         {
-            System.Exception ex;
             string PlayerX = null;
             int index = encounter;
             string GRes;
@@ -1617,7 +1593,6 @@ namespace iSearch
                                     catch (Exception exxy)
                                     {
                                         ProjectData.SetProjectError(exxy);
-                                        ex = exxy;
                                         ProjectData.ClearProjectError();
                                     }
                                 }
@@ -1631,7 +1606,6 @@ namespace iSearch
             catch (Exception exy)
             {
                 ProjectData.SetProjectError(exy);
-                ex = exy;
                 ProjectData.ClearProjectError();
             }
 
@@ -1643,7 +1617,6 @@ namespace iSearch
             try
             {
                 int c, d;
-                System.Exception ex;
                 string[] MediaPlayerArray = { "gz", "jar", "zip", "rar", "7z", "mp3", "mp4", "m4a", "tar", "bz2", "doc", "docx", "xlsx", "xls", "pptx", "ppt", "dmg", "exe", "dxf", "3gp", "torrent", "srt", "pdf", "mpeg", "dat", "avi", "jpg", "bmp", "jpg", "tiff", "wmf", "png", "ico", "icns", "gif", "emf", "dib", "jpeg", "tif", "jpe", "jfif" };
                 string[] ImageviewerArray = { "bmp", "jpg", "tiff", "wmf", "png", "ico", "icns", "gif", "emf", "dib", "jpeg", "tif", "jpe", "jfif" };
                 string LD = null;
@@ -1697,7 +1670,6 @@ namespace iSearch
                                     catch (Exception ecxx)
                                     {
                                         ProjectData.SetProjectError(ecxx);
-                                        ex = ecxx;
                                         ProjectData.ClearProjectError();
                                     }
                                 }
@@ -1848,7 +1820,6 @@ namespace iSearch
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var ExExExEx = ex;
                 _ = MessageBox.Show("Image link not available", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 ProjectData.ClearProjectError();
             }
@@ -1929,23 +1900,19 @@ namespace iSearch
                                 My.MyProject.Forms.Flash.Show();
                                 try
                                 {
-                                    var LinkxX = resUlt;
+                                    var videoLink = resUlt;
 
-                                    if (LinkxX.Contains("facebook.com/video"))
-                                        YouTubeLink = Strings.Replace(LinkxX, @"video/video.php?v=", @"v/", 1, -1, CompareMethod.Binary);
+                                    if (videoLink.Contains("facebook.com/video"))
+                                        YouTubeLink = Strings.Replace(videoLink, @"video/video.php?v=", @"v/", 1, -1, CompareMethod.Binary);
                                     else
                                     {
-                                        if (LinkxX.Contains("Waiting for"))
+                                        if (videoLink.Contains("Waiting for"))
                                         {
-                                            LinkxX = Strings.Replace(LinkxX, "Waiting for", " ", 1, -1, CompareMethod.Binary);
-                                            LinkxX = Strings.LTrim(LinkxX);
-                                        }
-                                        else
-                                        {
-                                            LinkxX = LinkxX;
+                                            videoLink = Strings.Replace(videoLink, "Waiting for", " ", 1, -1, CompareMethod.Binary);
+                                            videoLink = Strings.LTrim(videoLink);
                                         }
 
-                                        YouTubeLink = Strings.Replace(LinkxX, "watch?v=", @"v/", 1, -1, CompareMethod.Binary);
+                                        YouTubeLink = Strings.Replace(videoLink, "watch?v=", @"v/", 1, -1, CompareMethod.Binary);
                                     }
                                     My.MyProject.Forms.Flash.GeckoWebBrowser1.Navigate(YouTubeLink);
                                     My.MyProject.Forms.Flash.Text = _browser.DocumentTitle + " - " + Application.ProductName;
@@ -1973,10 +1940,10 @@ namespace iSearch
                         }
                         else
                         {
-                            var newformX = new GeckoFX();
-                            newformX.MdiParent = My.MyProject.Forms.MAinform;
-                            newformX.Show();
-                            newformX._browser.Navigate(sender.ToString());
+                            var newTab = new GeckoFX();
+                            newTab.MdiParent = My.MyProject.Forms.MAinform;
+                            newTab.Show();
+                            newTab._browser.Navigate(sender.ToString());
                         }
                     }
                 }
@@ -2009,7 +1976,6 @@ namespace iSearch
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var EEX = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -2023,7 +1989,6 @@ namespace iSearch
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var EEEx = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -2105,7 +2070,6 @@ namespace iSearch
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var EXX = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -2152,7 +2116,6 @@ namespace iSearch
                     catch (Exception Ex)
                     {
                         ProjectData.SetProjectError(Ex);
-                        var E2Ex = Ex;
                         ProjectData.ClearProjectError();
                     }
                     finally
@@ -2170,7 +2133,6 @@ namespace iSearch
                         catch (Exception Ex)
                         {
                             ProjectData.SetProjectError(Ex);
-                            var E2Ex = Ex;
                             ProjectData.ClearProjectError();
                         }
                     }
@@ -2252,11 +2214,11 @@ namespace iSearch
         {
             _browser.CopySelection();
             sender = My.MyProject.Computer.Clipboard.GetText();
-            var newformX = new GeckoFX();
-            newformX.MdiParent = My.MyProject.Forms.MAinform;
-            newformX.Show();
-            newformX.address.Text = "http://www.google.com/search?q=" + Uri.EscapeDataString(Conversions.ToString(sender)) + "&hl=en_iSearchExplorer2";
-            newformX.iGo.PerformClick();
+            var newTab = new GeckoFX();
+            newTab.MdiParent = My.MyProject.Forms.MAinform;
+            newTab.Show();
+            newTab.address.Text = "http://www.google.com/search?q=" + Uri.EscapeDataString(Conversions.ToString(sender)) + "&hl=en_iSearchExplorer2";
+            newTab.iGo.PerformClick();
             My.MyProject.Computer.Clipboard.Clear();
         }
 
@@ -2275,11 +2237,11 @@ namespace iSearch
             }
 
             ResumeLayout();
-            var newformX = new GeckoFX();
-            newformX.MdiParent = My.MyProject.Forms.MAinform;
-            newformX.Show();
-            newformX.address.Text = Conversions.ToString(sender);
-            newformX._browser.Navigate(newformX.address.Text);
+            var newTab = new GeckoFX();
+            newTab.MdiParent = My.MyProject.Forms.MAinform;
+            newTab.Show();
+            newTab.address.Text = Conversions.ToString(sender);
+            newTab._browser.Navigate(newTab.address.Text);
         }
 
         private void CopyLinkLocationToolStripMenuItem_Click(object sender, EventArgs e)
@@ -2331,7 +2293,6 @@ namespace iSearch
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var ECx = ex;
                 ProjectData.ClearProjectError();
             }
             finally
@@ -2356,10 +2317,10 @@ namespace iSearch
 
         private void ShowPageSourceToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var newformX = new Docs();
-            newformX.MdiParent = My.MyProject.Forms.MAinform;
-            newformX.Show();
-            newformX.RichTextBoxEnh1.Text = ((Gecko.GeckoNode)_browser.Document.DocumentElement).TextContent;
+            var docs = new Docs();
+            docs.MdiParent = My.MyProject.Forms.MAinform;
+            docs.Show();
+            docs.RichTextBoxEnh1.Text = ((Gecko.GeckoNode)_browser.Document.DocumentElement).TextContent;
         }
 
         private void CopyImageLocationToolStripMenuItem_Click(object sender, EventArgs e)
@@ -2414,7 +2375,6 @@ namespace iSearch
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var EExy = ex;
                 ProjectData.ClearProjectError();
             }
             finally
@@ -2490,7 +2450,6 @@ namespace iSearch
             int ii, ixDx, Flenx, len2x;
             Dloadx lxX;
 
-            System.Exception ex;
             try
             {
                 if (!A)
@@ -2551,7 +2510,6 @@ namespace iSearch
             catch (Exception exx)
             {
                 ProjectData.SetProjectError(exx);
-                ex = exx;
                 ProjectData.ClearProjectError();
             }
         }
@@ -2586,7 +2544,6 @@ namespace iSearch
 
         private void QButton1_Click(object sender, EventArgs e)
         {
-            _browser = _browser;
             address.Text = "http://www.google.com/search?q=" + Uri.EscapeDataString(QTextBox1.Text) + "&hl=en_iSearchExplorer2";
             iGo.PerformClick();
         }

@@ -237,9 +237,9 @@ namespace iSearch
 
         private void NewTabToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var newformX = new GeckoFX();
-            newformX.MdiParent = this;
-            newformX.Show();
+            var newTab = new GeckoFX();
+            newTab.MdiParent = this;
+            newTab.Show();
         }
 
         private void mBack_Click(object sender, EventArgs e)
