@@ -1320,54 +1320,54 @@ namespace iSearch
 
         private void _browser_ShowContextMenu(object sender, GeckoContextMenuEventArgs e)
         {
-            string[] MediaPlayerArray = { "gz", "jar", "zip", "rar", "7z", "mp3", "mp4", "m4a", "tar", "bz2", "doc", "docx", "xlsx", "xls", "pptx", "ppt", "dmg", "exe", "dxf", "3gp", "torrent", "srt", "pdf", "mpeg", "dat", "avi" };
+            string[] downloadExtensions = { "gz", "jar", "zip", "rar", "7z", "mp3", "mp4", "m4a", "tar", "bz2", "doc", "docx", "xlsx", "xls", "pptx", "ppt", "dmg", "exe", "dxf", "3gp", "torrent", "srt", "pdf", "mpeg", "dat", "avi" };
 
-            string[] ImageviewerArray = { "bmp", "jpg", "tiff", "wmf", "png", "ico", "icns", "gif", "emf", "dib", "jpeg", "tif", "jpe", "jfif" };
+            string[] imageExtensions = { "bmp", "jpg", "tiff", "wmf", "png", "ico", "icns", "gif", "emf", "dib", "jpeg", "tif", "jpe", "jfif" };
 
             // The engine shows the menu after this handler has filled it.
-            e.ContextMenu.MenuItems.Add("Browse Selected");
-            var SaveLinkABs = e.ContextMenu.MenuItems.Add("Open Link in New Tab");
-            var SaveLinkABs2 = e.ContextMenu.MenuItems.Add("Copy Link Location");
-            var SaveLinkABs3 = e.ContextMenu.MenuItems.Add("Copy Image Location");
+            var browseSelected = e.ContextMenu.MenuItems.Add("Browse Selected");
+            var openLinkInNewTab = e.ContextMenu.MenuItems.Add("Open Link in New Tab");
+            var copyLinkLocation = e.ContextMenu.MenuItems.Add("Copy Link Location");
+            var copyImageLocation = e.ContextMenu.MenuItems.Add("Copy Image Location");
             e.ContextMenu.MenuItems.Add("-");
-            var SaveLinkA = e.ContextMenu.MenuItems.Add("Cut");
-            var SaveLinkB = e.ContextMenu.MenuItems.Add("Copy");
-            var SaveLinkC = e.ContextMenu.MenuItems.Add("Paste");
+            var cut = e.ContextMenu.MenuItems.Add("Cut");
+            var copy = e.ContextMenu.MenuItems.Add("Copy");
+            var paste = e.ContextMenu.MenuItems.Add("Paste");
             e.ContextMenu.MenuItems.Add("-");
-            var SaveLink = e.ContextMenu.MenuItems.Add("Save Document");
-            var SaveLink1 = e.ContextMenu.MenuItems.Add("Page Properties");
-            var SaveLink2 = e.ContextMenu.MenuItems.Add("View Contents");
-            var SaveLink3 = e.ContextMenu.MenuItems.Add("Select All Contents");
+            var saveDocument = e.ContextMenu.MenuItems.Add("Save Document");
+            var pageProperties = e.ContextMenu.MenuItems.Add("Page Properties");
+            var viewContents = e.ContextMenu.MenuItems.Add("View Contents");
+            var selectAllContents = e.ContextMenu.MenuItems.Add("Select All Contents");
             e.ContextMenu.MenuItems.Add("-");
 
-            var SaveLink2asx = e.ContextMenu.MenuItems.Add("Save Image As");
-            var SaveLinksas = e.ContextMenu.MenuItems.Add("Save Link As");
+            var saveImageAs = e.ContextMenu.MenuItems.Add("Save Image As");
+            var saveLinkAs = e.ContextMenu.MenuItems.Add("Save Link As");
             e.ContextMenu.MenuItems.Add("-");
-            var SaveLinkasx = e.ContextMenu.MenuItems.Add("About:iSearch Explorer");
-            e.ContextMenu.MenuItems[0].Click += BrowseSelectedToolStripMenuItem_Click;
-            e.ContextMenu.MenuItems[1].Click += OpenLinkInNewTabToolStripMenuItem_Click;
-            e.ContextMenu.MenuItems[2].Click += CopyLinkLocationToolStripMenuItem_Click;
-            e.ContextMenu.MenuItems[3].Click += CopyImageLocationToolStripMenuItem_Click;
-            e.ContextMenu.MenuItems[5].Click += CutToolStripMenuItem_Click;
-            e.ContextMenu.MenuItems[6].Click += CopyToolStripMenuItem_Click;
-            e.ContextMenu.MenuItems[7].Click += PasteToolStripMenuItem_Click;
-            e.ContextMenu.MenuItems[9].Click += SaveCurrentDocumentToolStripMenuItem_Click;
-            e.ContextMenu.MenuItems[10].Click += ShowPagePropertiesToolStripMenuItem_Click;
-            e.ContextMenu.MenuItems[11].Click += ShowPageSourceToolStripMenuItem_Click;
-            e.ContextMenu.MenuItems[12].Click += SelectAllPageContentsToolStripMenuItem_Click;
-            e.ContextMenu.MenuItems[14].Click += (menuSender, menuArgs) => SaveLink_As();
-            e.ContextMenu.MenuItems[15].Click += (menuSender, menuArgs) => SaveLink2_As();
-            e.ContextMenu.MenuItems[17].Click += (menuSender, menuArgs) => About_Isearch();
+            var about = e.ContextMenu.MenuItems.Add("About:iSearch Explorer");
+            browseSelected.Click += BrowseSelectedToolStripMenuItem_Click;
+            openLinkInNewTab.Click += OpenLinkInNewTabToolStripMenuItem_Click;
+            copyLinkLocation.Click += CopyLinkLocationToolStripMenuItem_Click;
+            copyImageLocation.Click += CopyImageLocationToolStripMenuItem_Click;
+            cut.Click += CutToolStripMenuItem_Click;
+            copy.Click += CopyToolStripMenuItem_Click;
+            paste.Click += PasteToolStripMenuItem_Click;
+            saveDocument.Click += SaveCurrentDocumentToolStripMenuItem_Click;
+            pageProperties.Click += ShowPagePropertiesToolStripMenuItem_Click;
+            viewContents.Click += ShowPageSourceToolStripMenuItem_Click;
+            selectAllContents.Click += SelectAllPageContentsToolStripMenuItem_Click;
+            saveImageAs.Click += (menuSender, menuArgs) => SaveImageAs();
+            saveLinkAs.Click += (menuSender, menuArgs) => SaveLinkAs();
+            about.Click += (menuSender, menuArgs) => About_Isearch();
 
             // ***** disable all *****
-            e.ContextMenu.MenuItems[1].Enabled = false;
-            e.ContextMenu.MenuItems[2].Enabled = false;
-            e.ContextMenu.MenuItems[3].Enabled = false;
-            e.ContextMenu.MenuItems[14].Enabled = false;
-            e.ContextMenu.MenuItems[15].Enabled = false;
-            e.ContextMenu.MenuItems[5].Enabled = false;
-            e.ContextMenu.MenuItems[6].Enabled = false;
-            e.ContextMenu.MenuItems[7].Enabled = false;
+            openLinkInNewTab.Enabled = false;
+            copyLinkLocation.Enabled = false;
+            copyImageLocation.Enabled = false;
+            saveImageAs.Enabled = false;
+            saveLinkAs.Enabled = false;
+            cut.Enabled = false;
+            copy.Enabled = false;
+            paste.Enabled = false;
             try
             {
 
@@ -1375,79 +1375,79 @@ namespace iSearch
                 int xf;
                 for (xf = 0; xf <= 7; xf++)
                 {
-                    if (address.Text.ToLower().EndsWith(ImageviewerArray[xf]) | _browser.StatusText.ToLower().ToString().EndsWith(ImageviewerArray[xf]))
+                    if (address.Text.ToLower().EndsWith(imageExtensions[xf]) | _browser.StatusText.ToLower().ToString().EndsWith(imageExtensions[xf]))
                     {
                         if (_browser.CanCopyImageLocation)
                         {
-                            e.ContextMenu.MenuItems[3].Enabled = true;
+                            copyImageLocation.Enabled = true;
                         }
-                        e.ContextMenu.MenuItems[14].Enabled = true;
+                        saveImageAs.Enabled = true;
                     }
                 }
 
                 // ********Selected text context enable**********
                 if (_browser.CopySelection())
                 {
-                    e.ContextMenu.MenuItems[0].Enabled = true;
-                    e.ContextMenu.MenuItems[6].Enabled = true;
+                    browseSelected.Enabled = true;
+                    copy.Enabled = true;
                     if (_browser.CanCutSelection)
                     {
-                        e.ContextMenu.MenuItems[5].Enabled = true;
+                        cut.Enabled = true;
                     }
                 }
                 else
                 {
-                    e.ContextMenu.MenuItems[0].Enabled = false;
-                    e.ContextMenu.MenuItems[6].Enabled = false;
+                    browseSelected.Enabled = false;
+                    copy.Enabled = false;
                 }
 
                 // ********Link context enable***********
                 if (e.ToString() != e.AssociatedLink.ToString())
                 {
-                    e.ContextMenu.MenuItems[1].Enabled = true;
-                    e.ContextMenu.MenuItems[2].Enabled = true;
-                    e.ContextMenu.MenuItems[7].Enabled = false;
-                    for (xf = 0; xf <= ImageviewerArray.Length - 1; xf++)
+                    openLinkInNewTab.Enabled = true;
+                    copyLinkLocation.Enabled = true;
+                    paste.Enabled = false;
+                    for (xf = 0; xf <= imageExtensions.Length - 1; xf++)
                     {
-                        if (e.AssociatedLink.ToLower().ToString().EndsWith(ImageviewerArray[xf]))
+                        if (e.AssociatedLink.ToLower().ToString().EndsWith(imageExtensions[xf]))
                         {
                             if (_browser.CanCopyImageLocation)
                             {
-                                e.ContextMenu.MenuItems[3].Enabled = true;
+                                copyImageLocation.Enabled = true;
                             }
-                            e.ContextMenu.MenuItems[14].Enabled = true;
+                            saveImageAs.Enabled = true;
                         }
                     }
-                    for (xf = 0; xf <= MediaPlayerArray.Length - 1; xf++)
+                    for (xf = 0; xf <= downloadExtensions.Length - 1; xf++)
                     {
-                        if (e.AssociatedLink.ToLower().ToString().EndsWith(MediaPlayerArray[xf]))
+                        if (e.AssociatedLink.ToLower().ToString().EndsWith(downloadExtensions[xf]))
                         {
                             if (_browser.CanCopyLinkLocation)
                             {
-                                e.ContextMenu.MenuItems[15].Enabled = true;
+                                saveLinkAs.Enabled = true;
                             }
                         }
                     }
                 }
                 else
                 {
-                    e.ContextMenu.MenuItems[9].Enabled = false;
-                    e.ContextMenu.MenuItems[10].Enabled = false;
-                    e.ContextMenu.MenuItems[11].Enabled = false;
-                    e.ContextMenu.MenuItems[12].Enabled = false;
+                    saveDocument.Enabled = false;
+                    pageProperties.Enabled = false;
+                    viewContents.Enabled = false;
+                    selectAllContents.Enabled = false;
                 }
 
                 // ********Text Paste enable**********
                 if (_browser.CanPaste)
                 {
-                    e.ContextMenu.MenuItems[7].Enabled = true;
+                    paste.Enabled = true;
                 }
 
                 // *********Image context enable*********
                 if (e.ImageSrc.ToString() != string.Empty)
                 {
-                    e.ContextMenu.MenuItems[3].Enabled = true;
-                    e.ContextMenu.MenuItems[14].Enabled = true;
+                    copyImageLocation.Enabled = true;
+                    saveImageAs.Enabled = true;
                 }
             }
             catch (Exception Ex)
@@ -1466,12 +1466,12 @@ namespace iSearch
             newTab.iGo.PerformClick();
         }
 
-        private void SaveLink2_As()
+        private void SaveLinkAs()
         {
             try
             {
                 int c, d;
-                string[] MediaPlayerArray = { "gz", "jar", "zip", "rar", "7z", "mp3", "mp4", "m4a", "tar", "bz2", "doc", "docx", "xlsx", "xls", "pptx", "ppt", "dmg", "exe", "dxf", "3gp", "torrent", "srt", "pdf", "mpeg", "dat", "avi", "jpg", "bmp", "jpg", "tiff", "wmf", "png", "ico", "icns", "gif", "emf", "dib", "jpeg", "tif", "jpe", "jfif" };
+                string[] downloadExtensions = { "gz", "jar", "zip", "rar", "7z", "mp3", "mp4", "m4a", "tar", "bz2", "doc", "docx", "xlsx", "xls", "pptx", "ppt", "dmg", "exe", "dxf", "3gp", "torrent", "srt", "pdf", "mpeg", "dat", "avi", "jpg", "bmp", "jpg", "tiff", "wmf", "png", "ico", "icns", "gif", "emf", "dib", "jpeg", "tif", "jpe", "jfif" };
                 int xFlen, len2, ixxD;
                 string ixF;
 
@@ -1486,10 +1486,10 @@ namespace iSearch
                 {
                     if (string.IsNullOrEmpty(ilinkx))
                     {
-                        if (MediaPlayerArray.Any(address.Text.Contains))
+                        if (downloadExtensions.Any(address.Text.Contains))
                             ilinkx = address.Text;
                     }
-                    else if (MediaPlayerArray.Any(_browser.StatusText.Contains))
+                    else if (downloadExtensions.Any(_browser.StatusText.Contains))
                         ilinkx = _browser.StatusText;
                 }
 
@@ -1509,9 +1509,9 @@ namespace iSearch
                 xFlen = Strings.Len(iSavex.FileName);
                 len2 = checked(xFlen - ixxD);
 
-                for (c = 0; c <= MediaPlayerArray.Length - 1; c++)
+                for (c = 0; c <= downloadExtensions.Length - 1; c++)
                 {
-                    if (ilinkx.ToLower().EndsWith(MediaPlayerArray[c]))
+                    if (ilinkx.ToLower().EndsWith(downloadExtensions[c]))
                     {
                         iSavex.Filter = Strings.UCase(Strings.Right(ilinkx, len2)) + " File |*." + Strings.Right(ilinkx, len2) + "";
                         YX = 0;
@@ -1612,25 +1612,24 @@ namespace iSearch
             return null;
         }
 
-        private void SaveLink_As()
+        private void SaveImageAs()
         {
             try
             {
                 int c, d;
-                string[] MediaPlayerArray = { "gz", "jar", "zip", "rar", "7z", "mp3", "mp4", "m4a", "tar", "bz2", "doc", "docx", "xlsx", "xls", "pptx", "ppt", "dmg", "exe", "dxf", "3gp", "torrent", "srt", "pdf", "mpeg", "dat", "avi", "jpg", "bmp", "jpg", "tiff", "wmf", "png", "ico", "icns", "gif", "emf", "dib", "jpeg", "tif", "jpe", "jfif" };
-                string[] ImageviewerArray = { "bmp", "jpg", "tiff", "wmf", "png", "ico", "icns", "gif", "emf", "dib", "jpeg", "tif", "jpe", "jfif" };
+                string[] imageExtensions = { "bmp", "jpg", "tiff", "wmf", "png", "ico", "icns", "gif", "emf", "dib", "jpeg", "tif", "jpe", "jfif" };
                 string LD = null;
                 if (_browser.Url.ToString().Contains(@"images.search.yahoo.com/images/view"))
                 {
-                    _ = SaveI2("yahoo", ImageviewerArray, checked(ImageviewerArray.Length - 1));
+                    _ = SaveI2("yahoo", imageExtensions, checked(imageExtensions.Length - 1));
                 }
                 else if (_browser.Url.ToString().Contains("google"))
                 {
                     _browser.CopyImageLocation();
                     ilinkx = My.MyProject.Computer.Clipboard.GetText().ToString();
-                    for (d = 0; d <= ImageviewerArray.Length - 1; d++)
+                    for (d = 0; d <= imageExtensions.Length - 1; d++)
                     {
-                        if (!ilinkx.ToLower().EndsWith(ImageviewerArray[d]))
+                        if (!ilinkx.ToLower().EndsWith(imageExtensions[d]))
                         {
                             if (_browser.CanCopyLinkLocation)
                             {
@@ -1639,16 +1638,16 @@ namespace iSearch
                             }
                             else if (ilinkx == "")
                             {
-                                if (address.Text.Contains(ImageviewerArray[d]))
+                                if (address.Text.Contains(imageExtensions[d]))
                                     ilinkx = address.Text;
                             }
-                            else if (_browser.StatusText.Contains(ImageviewerArray[d]))
+                            else if (_browser.StatusText.Contains(imageExtensions[d]))
                                 ilinkx = _browser.StatusText;
-                            for (c = 0; c <= ImageviewerArray.Length - 1; c++)
+                            for (c = 0; c <= imageExtensions.Length - 1; c++)
                             {
-                                if (!ilinkx.ToLower().EndsWith(ImageviewerArray[c]))
+                                if (!ilinkx.ToLower().EndsWith(imageExtensions[c]))
                                 {
-                                    int ss = ilinkx.ToLower().ToString().LastIndexOf(ImageviewerArray[c]);
+                                    int ss = ilinkx.ToLower().ToString().LastIndexOf(imageExtensions[c]);
                                     try
                                     {
                                         if (ss != -1)
@@ -1679,15 +1678,15 @@ namespace iSearch
                 }
                 else
                 {
-                    for (d = 0; d <= ImageviewerArray.Length - 1; d++)
+                    for (d = 0; d <= imageExtensions.Length - 1; d++)
                     {
                         _browser.CopyImageLocation();
                         ilinkx = My.MyProject.Computer.Clipboard.GetText().ToLower().ToString();
-                        if (ilinkx.ToLower().EndsWith(ImageviewerArray[d]))
+                        if (ilinkx.ToLower().EndsWith(imageExtensions[d]))
                         {
                             break;
                         }
-                        else if (!ilinkx.ToLower().EndsWith(ImageviewerArray[d]))
+                        else if (!ilinkx.ToLower().EndsWith(imageExtensions[d]))
                         {
                             if (_browser.CanCopyLinkLocation)
                             {
@@ -1696,14 +1695,14 @@ namespace iSearch
                             }
                         }
 
-                        if (ilinkx.ToLower().EndsWith(ImageviewerArray[d]))
+                        if (ilinkx.ToLower().EndsWith(imageExtensions[d]))
                         {
                             if (ilinkx == "")
                             {
-                                if (address.Text.EndsWith(ImageviewerArray[d]))
+                                if (address.Text.EndsWith(imageExtensions[d]))
                                     ilinkx = address.Text;
                             }
-                            else if (_browser.StatusText.EndsWith(ImageviewerArray[d]))
+                            else if (_browser.StatusText.EndsWith(imageExtensions[d]))
                                 ilinkx = _browser.StatusText;
                         }
                     }
@@ -1726,9 +1725,9 @@ namespace iSearch
                 int Flen = Strings.Len(iSavex.FileName);
                 int len2 = checked(Flen - ixxD);
 
-                for (d = 0; d <= ImageviewerArray.Length - 1; d++)
+                for (d = 0; d <= imageExtensions.Length - 1; d++)
                 {
-                    if (ilinkx.ToLower().EndsWith(ImageviewerArray[d]))
+                    if (ilinkx.ToLower().EndsWith(imageExtensions[d]))
                     {
                         iSavex.Filter = Strings.UCase(Strings.Right(ilinkx, len2)) + " File |*." + Strings.Right(ilinkx, len2) + "";
                         YX = 0;
@@ -1757,28 +1756,28 @@ namespace iSearch
         {
             try
             {
-                string[] ImageviewerArray = { "bmp", "jpg", "tiff", "wmf", "png", "ico", "icns", "gif" };
+                string[] imageExtensions = { "bmp", "jpg", "tiff", "wmf", "png", "ico", "icns", "gif" };
                 string AssLink = null;
                 var lS = new SaveFileDialog();
                 _browser.Stop();
                 My.MyProject.Computer.Clipboard.Clear();
-                for (int xf = 0, loopTo = checked(ImageviewerArray.Length - 1); xf <= loopTo; xf++)
+                for (int xf = 0, loopTo = checked(imageExtensions.Length - 1); xf <= loopTo; xf++)
                 {
                     if (_browser.CanCopyImageLocation)
                     {
                         _browser.CopyImageLocation();
-                        if (My.MyProject.Computer.Clipboard.GetText().ToLower().ToString().EndsWith(ImageviewerArray[xf]))
+                        if (My.MyProject.Computer.Clipboard.GetText().ToLower().ToString().EndsWith(imageExtensions[xf]))
                             AssLink = My.MyProject.Computer.Clipboard.GetText().ToString().ToLower();
                     }
 
                     if (_browser.CanCopyLinkLocation)
                     {
                         _browser.CopyLinkLocation();
-                        if (My.MyProject.Computer.Clipboard.GetText().ToLower().ToString().EndsWith(ImageviewerArray[xf]))
+                        if (My.MyProject.Computer.Clipboard.GetText().ToLower().ToString().EndsWith(imageExtensions[xf]))
                             AssLink = My.MyProject.Computer.Clipboard.GetText().ToString().ToLower();
                     }
 
-                    if (_browser.StatusText.ToLower().EndsWith(ImageviewerArray[xf]))
+                    if (_browser.StatusText.ToLower().EndsWith(imageExtensions[xf]))
                         AssLink = _browser.StatusText;
                 }
 
