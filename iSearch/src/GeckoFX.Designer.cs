@@ -32,7 +32,7 @@ namespace iSearch
             savex = new SaveFileDialog();
             iSavex = new SaveFileDialog();
             _browser = new Gecko.GeckoWebBrowser();
-            A = false;
+            engineDownload = false;
             GeckoWeb = new Gecko.GeckoWebBrowser();
             InitializeComponent();
         }
@@ -645,7 +645,7 @@ namespace iSearch
             [DebuggerNonUserCode()]
             set
             {
-                var EventHandler = new EventHandler(ClearCahe_Click);
+                var EventHandler = new EventHandler(ClearCache_Click);
                 if (_ClearCache != null)
                 {
                     _ClearCache.Click -= EventHandler;
@@ -1036,7 +1036,7 @@ namespace iSearch
         set; }
 
         internal int DownloadCount;
-        internal string resUlt;
+        internal string ClickedLink;
         private Gecko.GeckoDomElement frames;
         private Gecko.LauncherDialog LDialog
         {
@@ -1064,11 +1064,11 @@ namespace iSearch
             }
         }
         private Gecko.LauncherDialog _LDialog;
-        internal string Fileext2;
+        internal string DownloadUrl;
         internal SaveFileDialog savex;
         internal SaveFileDialog iSavex;
-        internal string StrX;
-        internal string DLink;
+        internal string DownloadFileName;
+        internal string LinkFileName;
         private string ilinkx;
         internal virtual Gecko.GeckoWebBrowser _browser
         {
@@ -1495,7 +1495,7 @@ namespace iSearch
 
                 iSavex.InitialDirectory = Conversions.ToString(KnownFolder.Downloads);
                 iSavex.RestoreDirectory = true;
-                iSavex.FileName = StrX;
+                iSavex.FileName = DownloadFileName;
                 iSavex.Title = "Save link as";
                 iSavex.OverwritePrompt = true;
                 iSavex.CheckFileExists = false;
@@ -1504,7 +1504,7 @@ namespace iSearch
                 var LLen = Strings.Len(ilinkx);
                 xFlen = checked(LLen - WString - 1);
                 iSavex.FileName = Strings.Right(ilinkx, xFlen);
-                DLink = Strings.Right(ilinkx, xFlen);
+                LinkFileName = Strings.Right(ilinkx, xFlen);
                 ixxD = checked(iSavex.FileName.LastIndexOf(".") + 1);
                 xFlen = Strings.Len(iSavex.FileName);
                 len2 = checked(xFlen - ixxD);
@@ -1514,18 +1514,18 @@ namespace iSearch
                     if (ilinkx.ToLower().EndsWith(downloadExtensions[c]))
                     {
                         iSavex.Filter = Strings.UCase(Strings.Right(ilinkx, len2)) + " File |*." + Strings.Right(ilinkx, len2) + "";
-                        YX = 0;
+                        DownloadSeconds = 0;
                         ToolStrip2.Dock = DockStyle.Bottom;
                         ToolStrip2.Top = checked(Height - ToolStrip2.Height - 50);
                         ToolStrip2.Width = Width;
                         ToolStrip2.Visible = true;
                         ToolStrip2.BringToFront();
-                        DLX.Text = "Download : " + Strings.UCase(DLink.ToString()) + "? ";
+                        DLX.Text = "Download : " + Strings.UCase(LinkFileName.ToString()) + "? ";
                         Timer2.Enabled = true;
                         xPanel.Visible = false;
                         xPanel.SendToBack();
                         Timer4.Enabled = true;
-                        A = false;
+                        engineDownload = false;
                     }
                 }
             }
@@ -1711,7 +1711,7 @@ namespace iSearch
                 MessageBox.Show(ilinkx);
                 iSavex.InitialDirectory = Conversions.ToString(KnownFolder.Downloads);
                 iSavex.RestoreDirectory = true;
-                iSavex.FileName = StrX;
+                iSavex.FileName = DownloadFileName;
                 iSavex.Title = "Save link as";
                 iSavex.OverwritePrompt = true;
                 iSavex.CheckFileExists = false;
@@ -1720,7 +1720,7 @@ namespace iSearch
                 var LLen = Strings.Len(ilinkx);
                 int xFlen = checked(LLen - WString - 1);
                 iSavex.FileName = Strings.Right(ilinkx, xFlen);
-                DLink = Strings.Right(ilinkx, xFlen);
+                LinkFileName = Strings.Right(ilinkx, xFlen);
                 int ixxD = checked(iSavex.FileName.LastIndexOf(".") + 1);
                 int Flen = Strings.Len(iSavex.FileName);
                 int len2 = checked(Flen - ixxD);
@@ -1730,18 +1730,18 @@ namespace iSearch
                     if (ilinkx.ToLower().EndsWith(imageExtensions[d]))
                     {
                         iSavex.Filter = Strings.UCase(Strings.Right(ilinkx, len2)) + " File |*." + Strings.Right(ilinkx, len2) + "";
-                        YX = 0;
+                        DownloadSeconds = 0;
                         ToolStrip2.Dock = DockStyle.Bottom;
                         ToolStrip2.Top = checked(Height - ToolStrip2.Height - 50);
                         ToolStrip2.Width = Width;
                         ToolStrip2.Visible = true;
                         ToolStrip2.BringToFront();
-                        DLX.Text = "Download : " + Strings.UCase(DLink.ToString()) + "? ";
+                        DLX.Text = "Download : " + Strings.UCase(LinkFileName.ToString()) + "? ";
                         Timer2.Enabled = true;
                         xPanel.Visible = false;
                         xPanel.SendToBack();
                         Timer4.Enabled = true;
-                        A = false;
+                        engineDownload = false;
                     }
                 }
             }
@@ -1886,7 +1886,7 @@ namespace iSearch
                     sender = _browser.StatusText;
                 }
 
-                resUlt = sender.ToString();
+                ClickedLink = sender.ToString();
                 if (e.Button != GeckoMouseButton.Right)
                 {
                     if (e.CtrlKey)
@@ -1894,12 +1894,12 @@ namespace iSearch
                         string YouTubeLink;
                         if (_browser.StatusText.Contains("youtube.com") | _browser.StatusText.Contains("facebook.com/video"))
                         {
-                            if (resUlt.ToString().StartsWith("http"))
+                            if (ClickedLink.ToString().StartsWith("http"))
                             {
                                 My.MyProject.Forms.Flash.Show();
                                 try
                                 {
-                                    var videoLink = resUlt;
+                                    var videoLink = ClickedLink;
 
                                     if (videoLink.Contains("facebook.com/video"))
                                         YouTubeLink = Strings.Replace(videoLink, @"video/video.php?v=", @"v/", 1, -1, CompareMethod.Binary);
@@ -1970,7 +1970,7 @@ namespace iSearch
                 Label1.Text = "Navigating...." + address.Text;
                 Timer2.Enabled = false;
                 ToolStrip2.Visible = false;
-                YX = 0;
+                DownloadSeconds = 0;
             }
             catch (Exception ex)
             {
@@ -2024,7 +2024,7 @@ namespace iSearch
             WindowState = FormWindowState.Maximized;
         }
 
-        private bool A;
+        private bool engineDownload;
         private void address_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)
@@ -2094,7 +2094,7 @@ namespace iSearch
         }
 
         // faviconX
-        public void FaviCOn()
+        public void Favicon()
         {
             try
             {
@@ -2194,7 +2194,7 @@ namespace iSearch
             return IPHOSTA;
         }
 
-        private void ClearCahe_Click(object sender, EventArgs e)
+        private void ClearCache_Click(object sender, EventArgs e)
         {
             ClearCache.Checked = My.MySettingsProperty.Settings.ClearCache;
             if (ClearCache.Checked)
@@ -2339,26 +2339,26 @@ namespace iSearch
                 return;
             try
             {
-                A = true;
-                Fileext2 = Strings.Trim(e.Url.ToString());
-                StrX = e.Filename;
+                engineDownload = true;
+                DownloadUrl = Strings.Trim(e.Url.ToString());
+                DownloadFileName = e.Filename;
                 savex.InitialDirectory = Conversions.ToString(KnownFolder.Downloads);
                 savex.RestoreDirectory = true;
-                savex.FileName = StrX;
-                savex.Title = "Save " + StrX + " as";
+                savex.FileName = DownloadFileName;
+                savex.Title = "Save " + DownloadFileName + " as";
                 savex.OverwritePrompt = true;
                 savex.CheckFileExists = false;
-                int ixD = StrX.LastIndexOf(".");
-                int Flen = Strings.Len(StrX);
+                int ixD = DownloadFileName.LastIndexOf(".");
+                int Flen = Strings.Len(DownloadFileName);
                 int len2 = checked(Flen - ixD - 1);
-                if (Operators.CompareString(Strings.Right(Fileext2, 4), "html", true) != 0)
-                    savex.Filter = Strings.UCase(Strings.Right(StrX, len2)) + " File |*." + Strings.Right(StrX, len2) + "";
+                if (Operators.CompareString(Strings.Right(DownloadUrl, 4), "html", true) != 0)
+                    savex.Filter = Strings.UCase(Strings.Right(DownloadFileName, len2)) + " File |*." + Strings.Right(DownloadFileName, len2) + "";
                 else
                 {
                     savex.Filter = "All Files |*.*";
                 }
 
-                YX = 0;
+                DownloadSeconds = 0;
                 ToolStrip2.Dock = DockStyle.Bottom;
                 ToolStrip2.Top = checked(Height - ToolStrip2.Height - 50);
                 ToolStrip2.Width = Width;
@@ -2451,7 +2451,7 @@ namespace iSearch
 
             try
             {
-                if (!A)
+                if (!engineDownload)
                 {
                     if (iSavex.ShowDialog() == DialogResult.OK)
                     {
@@ -2463,7 +2463,7 @@ namespace iSearch
                         lX.MdiParent = My.MyProject.Forms.DContainer;
                         lX.Label2.Text = Conversions.ToString(DownloadCount);
                         lX.urlX.Text = ilinkx.ToString();
-                        lX.FileName.Text = "FileName: " + DLink.ToString();
+                        lX.FileName.Text = "FileName: " + LinkFileName.ToString();
                         lX.Directory.Text = "Directory: " + iSavex.FileName;
                         lX.Stat.Text = "Download is starting...Please Wait...";
                         lX.Show();
@@ -2471,11 +2471,11 @@ namespace iSearch
                         lX.Button1.PerformClick();
                         My.MyProject.Forms.DContainer.LayoutMdi(MdiLayout.TileVertical);
                         Timer1.Enabled = true;
-                        ixD = checked(DLink.LastIndexOf(@"\") + 1);
-                        Flen = Strings.Len(DLink);
+                        ixD = checked(LinkFileName.LastIndexOf(@"\") + 1);
+                        Flen = Strings.Len(LinkFileName);
                         len2 = checked(Flen - ixD);
-                        My.MyProject.Forms.DContainer.DLoad.DropDownItems.Add("Downloading..." + Strings.Right(DLink, len2));
-                        DLX.Text = "Downloading : " + DLink.ToString();
+                        My.MyProject.Forms.DContainer.DLoad.DropDownItems.Add("Downloading..." + Strings.Right(LinkFileName, len2));
+                        DLX.Text = "Downloading : " + LinkFileName.ToString();
                     }
                 }
                 else if (savex.ShowDialog() == DialogResult.OK)
@@ -2487,8 +2487,8 @@ namespace iSearch
                     lxX = new Dloadx();
                     lxX.MdiParent = My.MyProject.Forms.DContainer;
                     lxX.Label2.Text = Conversions.ToString(DownloadCount);
-                    lxX.urlX.Text = Fileext2;
-                    lxX.FileName.Text = "FileName: " + StrX.ToString();
+                    lxX.urlX.Text = DownloadUrl;
+                    lxX.FileName.Text = "FileName: " + DownloadFileName.ToString();
                     lxX.Directory.Text = "Directory: " + savex.FileName;
                     lxX.Stat.Text = "Download is starting...Please Wait...";
                     lxX.Show();
@@ -2496,11 +2496,11 @@ namespace iSearch
                     lxX.Button1.PerformClick();
                     My.MyProject.Forms.DContainer.LayoutMdi(MdiLayout.TileVertical);
                     Timer1.Enabled = true;
-                    ixDx = checked(StrX.LastIndexOf(@"\") + 1);
-                    Flenx = Strings.Len(StrX);
+                    ixDx = checked(DownloadFileName.LastIndexOf(@"\") + 1);
+                    Flenx = Strings.Len(DownloadFileName);
                     len2x = checked(Flenx - ixDx);
-                    My.MyProject.Forms.DContainer.DLoad.DropDownItems.Add("Downloading..." + Strings.Right(StrX, len2x));
-                    DLX.Text = "Downloading : " + StrX.ToString();
+                    My.MyProject.Forms.DContainer.DLoad.DropDownItems.Add("Downloading..." + Strings.Right(DownloadFileName, len2x));
+                    DLX.Text = "Downloading : " + DownloadFileName.ToString();
                 }
 
                 ToolStrip2.Visible = false;
@@ -2587,13 +2587,13 @@ namespace iSearch
             }
         }
 
-        internal int YX;
+        internal int DownloadSeconds;
         private void Timer4_Tick(object sender, EventArgs e)
         {
-            YX = checked(YX + 1);
-            Dcounter.Text = Conversions.ToString(YX) + " sec";
-            if (YX >= 14)
-                YX = 0;
+            DownloadSeconds = checked(DownloadSeconds + 1);
+            Dcounter.Text = Conversions.ToString(DownloadSeconds) + " sec";
+            if (DownloadSeconds >= 14)
+                DownloadSeconds = 0;
         }
 
         private void ToolStripButton3_Click(object sender, EventArgs e)

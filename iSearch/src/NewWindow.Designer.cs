@@ -138,7 +138,7 @@ namespace iSearch
             }
         }
 
-        public int PAgeLoad;
+        public int PageLoad;
         private Gecko.LauncherDialog LDialog
         {
             get
@@ -166,9 +166,9 @@ namespace iSearch
         private void GeckoWebBrowser1_Navigating(object sender, Gecko.GeckoNavigatingEventArgs e)
         {
             if (!GeckoWebBrowser1.StatusText.StartsWith("http"))
-                tempXx = GeckoWebBrowser1.Url.DnsSafeHost + GeckoWebBrowser1.Url.PathAndQuery;
+                downloadAddress = GeckoWebBrowser1.Url.DnsSafeHost + GeckoWebBrowser1.Url.PathAndQuery;
             else
-                tempXx = GeckoWebBrowser1.StatusText;
+                downloadAddress = GeckoWebBrowser1.StatusText;
             PageloadProgress.Visible = true;
         }
 
@@ -176,9 +176,9 @@ namespace iSearch
         {
             if (e.MaximumProgress == 0)
                 return;
-            PAgeLoad = checked((int)Math.Round((double)e.CurrentProgress / (double)e.MaximumProgress * 100d));
-            Text = PAgeLoad.ToString() + " % Completed! -  " + GeckoWebBrowser1.DocumentTitle;
-            PageloadProgress.Value = Math.Abs(PAgeLoad);
+            PageLoad = checked((int)Math.Round((double)e.CurrentProgress / (double)e.MaximumProgress * 100d));
+            Text = PageLoad.ToString() + " % Completed! -  " + GeckoWebBrowser1.DocumentTitle;
+            PageloadProgress.Value = Math.Abs(PageLoad);
         }
 
         private void GeckoWebBrowser1_DomMouseDown(object sender, Gecko.GeckoDomMouseEventArgs e)
@@ -197,7 +197,7 @@ namespace iSearch
         private void LDialog_Download(object sender, Gecko.LauncherDialogEvent e)
         {
             WebBrowser downloader = new WebBrowser();
-            downloader.Navigate(tempXx);
+            downloader.Navigate(downloadAddress);
         }
 
         private void NewWindow_FormClosing(object sender, FormClosingEventArgs e)
@@ -230,7 +230,7 @@ namespace iSearch
         private Gecko.GeckoWebBrowser _GeckoWebBrowser1;
 
         private Qios.DevSuite.Components.QProgressBar _PageloadProgress;
-        private string tempXx;
+        private string downloadAddress;
         private Gecko.LauncherDialog _LDialog;
     }
 
