@@ -29,9 +29,9 @@ namespace Cache_Killer
 
         [AccessedThroughProperty("Timer2")]
         private Timer _Timer2;
-        private long Fsize;
-        private long Fsize2;
-        private long fsize3;
+        private long profileSize;
+        private long cacheTrashSize;
+        private long cacheSize;
 
         [DebuggerNonUserCode()]
         public Form1()
@@ -211,27 +211,27 @@ namespace Cache_Killer
             try
             {
                 // Sizes count only *.sqlite files. The profile scan includes subfolders, so a
-                // 10-byte file under Cache adds 10 here and 10 to fsize3, giving a total of 20.
-                Fsize = Conversions.ToLong(FldrSize(App_Path() + @"\MyiSearchProfile"));
+                // 10-byte file under Cache adds 10 here and 10 to cacheSize, giving a total of 20.
+                profileSize = Conversions.ToLong(FldrSize(App_Path() + @"\MyiSearchProfile"));
                 if (Directory.Exists(App_Path() + @"\MyiSearchProfile\Cache.Trash"))
-                    Fsize2 = Conversions.ToLong(FldrSize(App_Path() + @"\MyiSearchProfile\Cache.Trash"));
+                    cacheTrashSize = Conversions.ToLong(FldrSize(App_Path() + @"\MyiSearchProfile\Cache.Trash"));
                 else
                 {
-                    Fsize2 = 0L;
+                    cacheTrashSize = 0L;
                 }
 
                 if (Directory.Exists(App_Path() + @"\MyiSearchProfile\Cache"))
-                    fsize3 = Conversions.ToLong(FldrSize(App_Path() + @"\MyiSearchProfile\Cache"));
+                    cacheSize = Conversions.ToLong(FldrSize(App_Path() + @"\MyiSearchProfile\Cache"));
                 else
                 {
-                    fsize3 = 0L;
+                    cacheSize = 0L;
                 }
 
-                Label1.Text = @"Deleting..." + Conversions.ToString(checked(Fsize + Fsize2 + fsize3));
+                Label1.Text = @"Deleting..." + Conversions.ToString(checked(profileSize + cacheTrashSize + cacheSize));
                 // ProgressBar.Maximum is an int, so a total above 2,147,483,647 bytes (for example
                 // 3,000,000,000) makes the checked cast throw. The catch below then skips this
                 // assignment, and Maximum keeps its default of 100.
-                ProgressBar1.Maximum = checked((int)(Fsize + Fsize2 + fsize3));
+                ProgressBar1.Maximum = checked((int)(profileSize + cacheTrashSize + cacheSize));
                 Timer1.Enabled = true;
             }
             catch (Exception ex)
@@ -240,7 +240,7 @@ namespace Cache_Killer
             finally
             {
                 // This runs even when sizing throws, so the deletion timer still starts.
-                if (Fsize != -1L)
+                if (profileSize != -1L)
                     Timer1.Enabled = true;
             }
         }
@@ -249,19 +249,19 @@ namespace Cache_Killer
         {
             try
             {
-                Fsize = Conversions.ToLong(FldrSize(App_Path() + @"\MyiSearchProfile"));
+                profileSize = Conversions.ToLong(FldrSize(App_Path() + @"\MyiSearchProfile"));
                 if (Directory.Exists(App_Path() + @"\MyiSearchProfile\Cache.Trash"))
-                    Fsize2 = Conversions.ToLong(FldrSize(App_Path() + @"\MyiSearchProfile\Cache.Trash"));
+                    cacheTrashSize = Conversions.ToLong(FldrSize(App_Path() + @"\MyiSearchProfile\Cache.Trash"));
                 else
                 {
-                    Fsize2 = 0L;
+                    cacheTrashSize = 0L;
                 }
 
                 if (Directory.Exists(App_Path() + @"\MyiSearchProfile\Cache"))
-                    fsize3 = Conversions.ToLong(FldrSize(App_Path() + @"\MyiSearchProfile\Cache"));
+                    cacheSize = Conversions.ToLong(FldrSize(App_Path() + @"\MyiSearchProfile\Cache"));
                 else
                 {
-                    fsize3 = 0L;
+                    cacheSize = 0L;
                 }
 
                 // A missing profile folder makes DeleteFile throw; the catch below keeps the
@@ -275,15 +275,15 @@ namespace Cache_Killer
             {
                 // Timer2 disposes the form and exits on its first tick, one second after it is
                 // enabled.
-                if (Fsize != -1L)
+                if (profileSize != -1L)
                     Timer2.Enabled = true;
             }
 
-            Label1.Text = @"Deleting..." + Conversions.ToString(checked(Fsize + Fsize2 + fsize3));
-            // Fsize2 and fsize3 still hold the sizes measured before DeleteFile ran in this tick.
+            Label1.Text = @"Deleting..." + Conversions.ToString(checked(profileSize + cacheTrashSize + cacheSize));
+            // cacheTrashSize and cacheSize still hold the sizes measured before DeleteFile ran in this tick.
             // ProgressBar.Value must stay between 0 and Maximum, so a total above Maximum (which
             // stays 100 when the total is past the int range) gives 0.
-            ProgressBar1.Value = checked((int)Math.Max(0L, ProgressBar1.Maximum - (Fsize + Fsize2 + fsize3)));
+            ProgressBar1.Value = checked((int)Math.Max(0L, ProgressBar1.Maximum - (profileSize + cacheTrashSize + cacheSize)));
             Timer2.Enabled = true;
         }
 
@@ -310,7 +310,6 @@ namespace Cache_Killer
 
         public object DeleteFile(string dPath)
         {
-            bool functionReturnValue = default;
             string[] patterns = new[] { "*.sqlite", "*.sqlite-wal", "*.sqlite-shm" };
             {
                 // The -wal and -shm patterns also remove the journal files that sit beside each
@@ -329,15 +328,14 @@ namespace Cache_Killer
                 Directory.Delete(App_Path() + @"\MyiSearchProfile\Cache.Trash", true);
             if (Directory.Exists(App_Path() + @"\MyiSearchProfile\Cache"))
                 Directory.Delete(App_Path() + @"\MyiSearchProfile\Cache", true);
-            return functionReturnValue;
+            return false;
         }
 
         private long FolderSize(string dirPath)
         {
             var fso = (Scripting.FileSystemObject)Interaction.CreateObject("Scripting.FileSystemObject", "");
             Scripting.Folder oFolder = fso.GetFolder(dirPath);
-            long retValue = Conversions.ToLong(oFolder.Size);
-            return retValue;
+            return Conversions.ToLong(oFolder.Size);
         }
 
         private void Timer2_Tick(object sender, EventArgs e)
