@@ -1069,7 +1069,7 @@ namespace iSearch
         internal SaveFileDialog iSavex;
         internal string DownloadFileName;
         internal string LinkFileName;
-        private string ilinkx;
+        private string linkAddress;
         internal virtual Gecko.GeckoWebBrowser _browser
         {
             [DebuggerNonUserCode()]
@@ -1157,13 +1157,13 @@ namespace iSearch
                 {
                     My.MyProject.Computer.Clipboard.Clear();
                     _browser.CopyLinkLocation();
-                    sender = My.MyProject.Computer.Clipboard.GetText().ToString();
+                    sender = My.MyProject.Computer.Clipboard.GetText();
                 }
                 else if (_browser.CanCopyImageLocation)
                 {
                     My.MyProject.Computer.Clipboard.Clear();
                     _browser.CopyImageLocation();
-                    sender = My.MyProject.Computer.Clipboard.GetText().ToString();
+                    sender = My.MyProject.Computer.Clipboard.GetText();
                 }
                 else if (e.Uri.ToString().Contains("about:blank"))
                 {
@@ -1375,7 +1375,7 @@ namespace iSearch
                 int xf;
                 for (xf = 0; xf <= 7; xf++)
                 {
-                    if (address.Text.ToLower().EndsWith(imageExtensions[xf]) | _browser.StatusText.ToLower().ToString().EndsWith(imageExtensions[xf]))
+                    if (address.Text.ToLower().EndsWith(imageExtensions[xf]) | _browser.StatusText.ToLower().EndsWith(imageExtensions[xf]))
                     {
                         if (_browser.CanCopyImageLocation)
                         {
@@ -1409,7 +1409,7 @@ namespace iSearch
                     paste.Enabled = false;
                     for (xf = 0; xf <= imageExtensions.Length - 1; xf++)
                     {
-                        if (e.AssociatedLink.ToLower().ToString().EndsWith(imageExtensions[xf]))
+                        if (e.AssociatedLink.ToLower().EndsWith(imageExtensions[xf]))
                         {
                             if (_browser.CanCopyImageLocation)
                             {
@@ -1420,7 +1420,7 @@ namespace iSearch
                     }
                     for (xf = 0; xf <= downloadExtensions.Length - 1; xf++)
                     {
-                        if (e.AssociatedLink.ToLower().ToString().EndsWith(downloadExtensions[xf]))
+                        if (e.AssociatedLink.ToLower().EndsWith(downloadExtensions[xf]))
                         {
                             if (_browser.CanCopyLinkLocation)
                             {
@@ -1480,40 +1480,40 @@ namespace iSearch
                 if (_browser.CanCopyLinkLocation)
                 {
                     _browser.CopyLinkLocation();
-                    ilinkx = My.MyProject.Computer.Clipboard.GetText().ToString();
+                    linkAddress = My.MyProject.Computer.Clipboard.GetText();
                 }
                 else
                 {
-                    if (string.IsNullOrEmpty(ilinkx))
+                    if (string.IsNullOrEmpty(linkAddress))
                     {
                         if (downloadExtensions.Any(address.Text.Contains))
-                            ilinkx = address.Text;
+                            linkAddress = address.Text;
                     }
                     else if (downloadExtensions.Any(_browser.StatusText.Contains))
-                        ilinkx = _browser.StatusText;
+                        linkAddress = _browser.StatusText;
                 }
 
-                iSavex.InitialDirectory = Conversions.ToString(KnownFolder.Downloads);
+                iSavex.InitialDirectory = KnownFolder.Downloads;
                 iSavex.RestoreDirectory = true;
                 iSavex.FileName = DownloadFileName;
                 iSavex.Title = "Save link as";
                 iSavex.OverwritePrompt = true;
                 iSavex.CheckFileExists = false;
                 iSavex.AddExtension = true;
-                var WString = ilinkx.LastIndexOf(@"/");
-                var LLen = Strings.Len(ilinkx);
+                var WString = linkAddress.LastIndexOf(@"/");
+                var LLen = Strings.Len(linkAddress);
                 xFlen = checked(LLen - WString - 1);
-                iSavex.FileName = Strings.Right(ilinkx, xFlen);
-                LinkFileName = Strings.Right(ilinkx, xFlen);
+                iSavex.FileName = Strings.Right(linkAddress, xFlen);
+                LinkFileName = Strings.Right(linkAddress, xFlen);
                 ixxD = checked(iSavex.FileName.LastIndexOf(".") + 1);
                 xFlen = Strings.Len(iSavex.FileName);
                 len2 = checked(xFlen - ixxD);
 
                 for (c = 0; c <= downloadExtensions.Length - 1; c++)
                 {
-                    if (ilinkx.ToLower().EndsWith(downloadExtensions[c]))
+                    if (linkAddress.ToLower().EndsWith(downloadExtensions[c]))
                     {
-                        iSavex.Filter = Strings.UCase(Strings.Right(ilinkx, len2)) + " File |*." + Strings.Right(ilinkx, len2) + "";
+                        iSavex.Filter = Strings.UCase(Strings.Right(linkAddress, len2)) + " File |*." + Strings.Right(linkAddress, len2) + "";
                         DownloadSeconds = 0;
                         ToolStrip2.Dock = DockStyle.Bottom;
                         ToolStrip2.Top = checked(Height - ToolStrip2.Height - 50);
@@ -1549,7 +1549,7 @@ namespace iSearch
                 if (_browser.Url.ToString().Contains(DnsX))
                 {
                     _browser.CopyImageLocation();
-                    GRes = My.MyProject.Computer.Clipboard.GetText().ToString();
+                    GRes = My.MyProject.Computer.Clipboard.GetText();
                     for (encounter = 0; encounter <= Aarray.Length - 1; encounter++)
                     {
                         if (!GRes.ToLower().EndsWith(Aarray[encounter]))
@@ -1557,9 +1557,9 @@ namespace iSearch
                             if (_browser.CanCopyLinkLocation)
                             {
                                 _browser.CopyLinkLocation();
-                                GRes = My.MyProject.Computer.Clipboard.GetText().ToString();
+                                GRes = My.MyProject.Computer.Clipboard.GetText();
                             }
-                            else if (string.IsNullOrEmpty(ilinkx))
+                            else if (string.IsNullOrEmpty(linkAddress))
                             {
                                 if (address.Text.Contains(Aarray[encounter]))
                                     GRes = address.Text;
@@ -1571,7 +1571,7 @@ namespace iSearch
                             {
                                 if (!GRes.ToLower().EndsWith(Aarray[index]))
                                 {
-                                    i1 = GRes.ToLower().ToString().LastIndexOf(Aarray[index]);
+                                    i1 = GRes.ToLower().LastIndexOf(Aarray[index]);
                                     try
                                     {
                                         if (i1 != -1)
@@ -1584,7 +1584,7 @@ namespace iSearch
                                     }
                                     try
                                     {
-                                        i2 = PlayerX.ToLower().ToString().LastIndexOf(@"imgurl=");
+                                        i2 = PlayerX.ToLower().LastIndexOf(@"imgurl=");
                                         if (i2 != -1)
                                             GRes = Strings.Right(PlayerX, checked(Strings.Len(PlayerX) - i2 - 7));
                                         PlayerX = Strings.Replace(PlayerX, "%2F", @"/", 1, -1, CompareMethod.Binary);
@@ -1600,7 +1600,7 @@ namespace iSearch
                         }
                     }
 
-                    ilinkx = GRes;
+                    linkAddress = GRes;
                 }
             }
             catch (Exception exy)
@@ -1626,32 +1626,32 @@ namespace iSearch
                 else if (_browser.Url.ToString().Contains("google"))
                 {
                     _browser.CopyImageLocation();
-                    ilinkx = My.MyProject.Computer.Clipboard.GetText().ToString();
+                    linkAddress = My.MyProject.Computer.Clipboard.GetText();
                     for (d = 0; d <= imageExtensions.Length - 1; d++)
                     {
-                        if (!ilinkx.ToLower().EndsWith(imageExtensions[d]))
+                        if (!linkAddress.ToLower().EndsWith(imageExtensions[d]))
                         {
                             if (_browser.CanCopyLinkLocation)
                             {
                                 _browser.CopyLinkLocation();
-                                ilinkx = My.MyProject.Computer.Clipboard.GetText().ToString();
+                                linkAddress = My.MyProject.Computer.Clipboard.GetText();
                             }
-                            else if (ilinkx == "")
+                            else if (linkAddress == "")
                             {
                                 if (address.Text.Contains(imageExtensions[d]))
-                                    ilinkx = address.Text;
+                                    linkAddress = address.Text;
                             }
                             else if (_browser.StatusText.Contains(imageExtensions[d]))
-                                ilinkx = _browser.StatusText;
+                                linkAddress = _browser.StatusText;
                             for (c = 0; c <= imageExtensions.Length - 1; c++)
                             {
-                                if (!ilinkx.ToLower().EndsWith(imageExtensions[c]))
+                                if (!linkAddress.ToLower().EndsWith(imageExtensions[c]))
                                 {
-                                    int ss = ilinkx.ToLower().ToString().LastIndexOf(imageExtensions[c]);
+                                    int ss = linkAddress.ToLower().LastIndexOf(imageExtensions[c]);
                                     try
                                     {
                                         if (ss != -1)
-                                            LD = Strings.Left(ilinkx, checked(ss + 3));
+                                            LD = Strings.Left(linkAddress, checked(ss + 3));
                                     }
                                     catch (Exception exx)
                                     {
@@ -1660,11 +1660,11 @@ namespace iSearch
                                     }
                                     try
                                     {
-                                        int iii = LD.ToLower().ToString().LastIndexOf("http");
+                                        int iii = LD.ToLower().LastIndexOf("http");
                                         if (iii != -1)
-                                            ilinkx = Strings.Right(LD, checked(Strings.Len(LD) - iii));
-                                        ilinkx = Strings.Replace(ilinkx, "%2F", @"/", 1, -1, CompareMethod.Binary);
-                                        ilinkx = Strings.Replace(ilinkx, "%252B", @"/", 1, -1, CompareMethod.Binary);
+                                            linkAddress = Strings.Right(LD, checked(Strings.Len(LD) - iii));
+                                        linkAddress = Strings.Replace(linkAddress, "%2F", @"/", 1, -1, CompareMethod.Binary);
+                                        linkAddress = Strings.Replace(linkAddress, "%252B", @"/", 1, -1, CompareMethod.Binary);
                                     }
                                     catch (Exception ecxx)
                                     {
@@ -1681,55 +1681,55 @@ namespace iSearch
                     for (d = 0; d <= imageExtensions.Length - 1; d++)
                     {
                         _browser.CopyImageLocation();
-                        ilinkx = My.MyProject.Computer.Clipboard.GetText().ToLower().ToString();
-                        if (ilinkx.ToLower().EndsWith(imageExtensions[d]))
+                        linkAddress = My.MyProject.Computer.Clipboard.GetText().ToLower();
+                        if (linkAddress.ToLower().EndsWith(imageExtensions[d]))
                         {
                             break;
                         }
-                        else if (!ilinkx.ToLower().EndsWith(imageExtensions[d]))
+                        else if (!linkAddress.ToLower().EndsWith(imageExtensions[d]))
                         {
                             if (_browser.CanCopyLinkLocation)
                             {
                                 _browser.CopyLinkLocation();
-                                ilinkx = My.MyProject.Computer.Clipboard.GetText().ToString();
+                                linkAddress = My.MyProject.Computer.Clipboard.GetText();
                             }
                         }
 
-                        if (ilinkx.ToLower().EndsWith(imageExtensions[d]))
+                        if (linkAddress.ToLower().EndsWith(imageExtensions[d]))
                         {
-                            if (ilinkx == "")
+                            if (linkAddress == "")
                             {
                                 if (address.Text.EndsWith(imageExtensions[d]))
-                                    ilinkx = address.Text;
+                                    linkAddress = address.Text;
                             }
                             else if (_browser.StatusText.EndsWith(imageExtensions[d]))
-                                ilinkx = _browser.StatusText;
+                                linkAddress = _browser.StatusText;
                         }
                     }
                 }
 
-                MessageBox.Show(ilinkx);
-                iSavex.InitialDirectory = Conversions.ToString(KnownFolder.Downloads);
+                MessageBox.Show(linkAddress);
+                iSavex.InitialDirectory = KnownFolder.Downloads;
                 iSavex.RestoreDirectory = true;
                 iSavex.FileName = DownloadFileName;
                 iSavex.Title = "Save link as";
                 iSavex.OverwritePrompt = true;
                 iSavex.CheckFileExists = false;
                 iSavex.AddExtension = true;
-                var WString = ilinkx.LastIndexOf(@"/");
-                var LLen = Strings.Len(ilinkx);
+                var WString = linkAddress.LastIndexOf(@"/");
+                var LLen = Strings.Len(linkAddress);
                 int xFlen = checked(LLen - WString - 1);
-                iSavex.FileName = Strings.Right(ilinkx, xFlen);
-                LinkFileName = Strings.Right(ilinkx, xFlen);
+                iSavex.FileName = Strings.Right(linkAddress, xFlen);
+                LinkFileName = Strings.Right(linkAddress, xFlen);
                 int ixxD = checked(iSavex.FileName.LastIndexOf(".") + 1);
                 int Flen = Strings.Len(iSavex.FileName);
                 int len2 = checked(Flen - ixxD);
 
                 for (d = 0; d <= imageExtensions.Length - 1; d++)
                 {
-                    if (ilinkx.ToLower().EndsWith(imageExtensions[d]))
+                    if (linkAddress.ToLower().EndsWith(imageExtensions[d]))
                     {
-                        iSavex.Filter = Strings.UCase(Strings.Right(ilinkx, len2)) + " File |*." + Strings.Right(ilinkx, len2) + "";
+                        iSavex.Filter = Strings.UCase(Strings.Right(linkAddress, len2)) + " File |*." + Strings.Right(linkAddress, len2) + "";
                         DownloadSeconds = 0;
                         ToolStrip2.Dock = DockStyle.Bottom;
                         ToolStrip2.Top = checked(Height - ToolStrip2.Height - 50);
@@ -1766,15 +1766,15 @@ namespace iSearch
                     if (_browser.CanCopyImageLocation)
                     {
                         _browser.CopyImageLocation();
-                        if (My.MyProject.Computer.Clipboard.GetText().ToLower().ToString().EndsWith(imageExtensions[xf]))
-                            AssLink = My.MyProject.Computer.Clipboard.GetText().ToString().ToLower();
+                        if (My.MyProject.Computer.Clipboard.GetText().ToLower().EndsWith(imageExtensions[xf]))
+                            AssLink = My.MyProject.Computer.Clipboard.GetText().ToLower();
                     }
 
                     if (_browser.CanCopyLinkLocation)
                     {
                         _browser.CopyLinkLocation();
-                        if (My.MyProject.Computer.Clipboard.GetText().ToLower().ToString().EndsWith(imageExtensions[xf]))
-                            AssLink = My.MyProject.Computer.Clipboard.GetText().ToString().ToLower();
+                        if (My.MyProject.Computer.Clipboard.GetText().ToLower().EndsWith(imageExtensions[xf]))
+                            AssLink = My.MyProject.Computer.Clipboard.GetText().ToLower();
                     }
 
                     if (_browser.StatusText.ToLower().EndsWith(imageExtensions[xf]))
@@ -1787,10 +1787,10 @@ namespace iSearch
                 int len2 = checked(F2 - I2);
                 lS.FileName = Strings.Right(AssLink, len2);
                 lS.OverwritePrompt = true;
-                lS.InitialDirectory = Conversions.ToString(KnownFolder.HomeGroup);
+                lS.InitialDirectory = KnownFolder.HomeGroup;
 
                 lS.RestoreDirectory = true;
-                if (Operators.CompareString(Strings.Right(AssLink, 3), "tml", false) != 0)
+                if (Strings.Right(AssLink, 3) != "tml")
                     lS.Filter = Strings.UCase(Strings.Right(AssLink, 3)) + " File |*." + Strings.Right(AssLink, 3) + "";
                 else
                 {
@@ -1832,14 +1832,14 @@ namespace iSearch
             Clear.Visible = true;
             History.Visible = true;
             browse.Visible = true;
-            address.Text = _browser.Url.AbsoluteUri.ToString();
+            address.Text = _browser.Url.AbsoluteUri;
             Text = _browser.DocumentTitle.ToString();
             My.MyProject.Forms.MAinform.mAddress.Text = address.Text;
             try
             {
                 if (!address.Text.Contains("New Tab") | !address.Text.Contains("GeckoFX"))
                 {
-                    int y = Strings.InStr(_browser.Url.AbsoluteUri.ToString(), @"/", CompareMethod.Binary);
+                    int y = Strings.InStr(_browser.Url.AbsoluteUri, @"/", CompareMethod.Binary);
                     address.SelectionStart = checked(y + 1);
                     address.SelectionLength = Strings.Len(_browser.Url.DnsSafeHost);
                     My.MyProject.Forms.MAinform.mAddress.SelectionStart = checked(y + 1);
@@ -1858,7 +1858,7 @@ namespace iSearch
             {
                 for (K = checked(History.Items.Count - 1); K >= checked(I + 1); K += -1)
                 {
-                    if (Operators.CompareString(History.Items[I].ToString(), History.Items[K].ToString(), false) == 0)
+                    if (History.Items[I].ToString() == History.Items[K].ToString())
                         History.Items.RemoveAt(I);
                 }
             }
@@ -1874,12 +1874,12 @@ namespace iSearch
                 if (_browser.CanCopyLinkLocation)
                 {
                     _browser.CopyLinkLocation();
-                    sender = My.MyProject.Computer.Clipboard.GetText().ToLower().ToString();
+                    sender = My.MyProject.Computer.Clipboard.GetText().ToLower();
                 }
                 else if (_browser.CopyImageLocation())
                 {
                     _browser.CopyImageLocation();
-                    sender = My.MyProject.Computer.Clipboard.GetText().ToLower().ToString();
+                    sender = My.MyProject.Computer.Clipboard.GetText().ToLower();
                 }
                 else
                 {
@@ -2109,7 +2109,7 @@ namespace iSearch
                     // set yourApp Icon to favicon.ico
                     try
                     {
-                        var yourApp = new Icon(requestUrl.ToString());
+                        var yourApp = new Icon(requestUrl);
                         FaviconX.Image = yourApp.ToBitmap();
                     }
                     catch (Exception Ex)
@@ -2123,7 +2123,7 @@ namespace iSearch
                         {
 
                             // Download favicon.ico
-                            var WReq = WebRequest.Create(requestUrl.ToString());
+                            var WReq = WebRequest.Create(requestUrl);
                             var webResponse = (HttpWebResponse)WReq.GetResponse();
                             var stream = webResponse.GetResponseStream();
                             var iconBitmap = Image.FromStream(stream);
@@ -2228,7 +2228,7 @@ namespace iSearch
             {
                 My.MyProject.Computer.Clipboard.Clear();
                 _browser.CopyLinkLocation();
-                sender = My.MyProject.Computer.Clipboard.GetText().ToString();
+                sender = My.MyProject.Computer.Clipboard.GetText();
             }
             else
             {
@@ -2261,7 +2261,7 @@ namespace iSearch
 
         private void PasteToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (My.MyProject.Computer.Clipboard.GetText().ToString() != string.Empty)
+            if (My.MyProject.Computer.Clipboard.GetText() != string.Empty)
                 _browser.Paste();
         }
 
@@ -2342,7 +2342,7 @@ namespace iSearch
                 engineDownload = true;
                 DownloadUrl = Strings.Trim(e.Url.ToString());
                 DownloadFileName = e.Filename;
-                savex.InitialDirectory = Conversions.ToString(KnownFolder.Downloads);
+                savex.InitialDirectory = KnownFolder.Downloads;
                 savex.RestoreDirectory = true;
                 savex.FileName = DownloadFileName;
                 savex.Title = "Save " + DownloadFileName + " as";
@@ -2462,7 +2462,7 @@ namespace iSearch
                         lX = new Dloadx();
                         lX.MdiParent = My.MyProject.Forms.DContainer;
                         lX.Label2.Text = Conversions.ToString(DownloadCount);
-                        lX.urlX.Text = ilinkx.ToString();
+                        lX.urlX.Text = linkAddress.ToString();
                         lX.FileName.Text = "FileName: " + LinkFileName.ToString();
                         lX.Directory.Text = "Directory: " + iSavex.FileName;
                         lX.Stat.Text = "Download is starting...Please Wait...";

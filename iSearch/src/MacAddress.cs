@@ -25,7 +25,7 @@ namespace iSearch
             {
                 // Matches IPv4 by exact, case-sensitive name; each match overwrites the previous
                 // one, so the last wins, and null is returned when none exists.
-                if (Operators.CompareString(IPA.AddressFamily.ToString(), "InterNetwork", false) == 0)
+                if (IPA.AddressFamily.ToString() == "InterNetwork")
                     ipaddress = IPA.ToString();
             }
 

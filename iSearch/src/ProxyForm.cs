@@ -62,7 +62,7 @@ namespace iSearch
             // characters long (MaxLength is 5) and a number from 1 to 65535, so "8080" passes and
             // "80", "80a0" and "70000" are rejected.
             int port;
-            if (!(Operators.CompareString(txtProxy.Text, string.Empty, false) == 0) & Strings.Len(txtPort.Text) >= 4 & int.TryParse(txtPort.Text, out port) & port >= 1 & port <= 65535)
+            if (txtProxy.Text != string.Empty & Strings.Len(txtPort.Text) >= 4 & int.TryParse(txtPort.Text, out port) & port >= 1 & port <= 65535)
             {
                 Gecko.GeckoPreferences.User["network.proxy.http"] = txtProxy.Text;
                 Gecko.GeckoPreferences.User["network.proxy.http_port"] = Conversions.ToInteger(txtPort.Text);
@@ -72,7 +72,7 @@ namespace iSearch
                 Gecko.GeckoPreferences.User["network.proxy.ssl_port"] = Conversions.ToInteger(txtPort.Text);
                 // Type 1 selects manual proxy configuration, so the host and port values set above
                 // take effect.
-                Gecko.GeckoPreferences.User["network.proxy.type"] = (int)1;
+                Gecko.GeckoPreferences.User["network.proxy.type"] = 1;
                 MessageBox.Show("Proxy successfully enabled! " + txtProxy.Text + ":" + txtPort.Text, "Success:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // The main window's item is shown and enabled only after a successful save, so the
                 // user can turn the proxy off again.
