@@ -1537,45 +1537,45 @@ namespace iSearch
             }
         }
 
-        private string SaveI2(string DnsX, string[] Aarray, int encounter)
+        private string FindImageLink(string site, string[] extensions, int extensionIndex)
         {
-            string PlayerX = null;
-            int index = encounter;
-            string GRes;
+            string trimmedLink = null;
+            int index = extensionIndex;
+            string imageLink;
 
             int i1, i2;
             try
             {
-                if (_browser.Url.ToString().Contains(DnsX))
+                if (_browser.Url.ToString().Contains(site))
                 {
                     _browser.CopyImageLocation();
-                    GRes = My.MyProject.Computer.Clipboard.GetText();
-                    for (encounter = 0; encounter <= Aarray.Length - 1; encounter++)
+                    imageLink = My.MyProject.Computer.Clipboard.GetText();
+                    for (extensionIndex = 0; extensionIndex <= extensions.Length - 1; extensionIndex++)
                     {
-                        if (!GRes.ToLower().EndsWith(Aarray[encounter]))
+                        if (!imageLink.ToLower().EndsWith(extensions[extensionIndex]))
                         {
                             if (_browser.CanCopyLinkLocation)
                             {
                                 _browser.CopyLinkLocation();
-                                GRes = My.MyProject.Computer.Clipboard.GetText();
+                                imageLink = My.MyProject.Computer.Clipboard.GetText();
                             }
                             else if (string.IsNullOrEmpty(linkAddress))
                             {
-                                if (address.Text.Contains(Aarray[encounter]))
-                                    GRes = address.Text;
+                                if (address.Text.Contains(extensions[extensionIndex]))
+                                    imageLink = address.Text;
                             }
-                            else if (_browser.StatusText.Contains(Aarray[encounter]))
-                                GRes = _browser.StatusText;
+                            else if (_browser.StatusText.Contains(extensions[extensionIndex]))
+                                imageLink = _browser.StatusText;
 
-                            for (index = 0; index <= Aarray.Length - 1; index++)
+                            for (index = 0; index <= extensions.Length - 1; index++)
                             {
-                                if (!GRes.ToLower().EndsWith(Aarray[index]))
+                                if (!imageLink.ToLower().EndsWith(extensions[index]))
                                 {
-                                    i1 = GRes.ToLower().LastIndexOf(Aarray[index]);
+                                    i1 = imageLink.ToLower().LastIndexOf(extensions[index]);
                                     try
                                     {
                                         if (i1 != -1)
-                                            PlayerX = Strings.Left(GRes, checked(i1 + 3));
+                                            trimmedLink = Strings.Left(imageLink, checked(i1 + 3));
                                     }
                                     catch (Exception exx)
                                     {
@@ -1584,11 +1584,11 @@ namespace iSearch
                                     }
                                     try
                                     {
-                                        i2 = PlayerX.ToLower().LastIndexOf(@"imgurl=");
+                                        i2 = trimmedLink.ToLower().LastIndexOf(@"imgurl=");
                                         if (i2 != -1)
-                                            GRes = Strings.Right(PlayerX, checked(Strings.Len(PlayerX) - i2 - 7));
-                                        PlayerX = Strings.Replace(PlayerX, "%2F", @"/", 1, -1, CompareMethod.Binary);
-                                        PlayerX = Strings.Replace(PlayerX, "%252B", @"/", 1, -1, CompareMethod.Binary);
+                                            imageLink = Strings.Right(trimmedLink, checked(Strings.Len(trimmedLink) - i2 - 7));
+                                        trimmedLink = Strings.Replace(trimmedLink, "%2F", @"/", 1, -1, CompareMethod.Binary);
+                                        trimmedLink = Strings.Replace(trimmedLink, "%252B", @"/", 1, -1, CompareMethod.Binary);
                                     }
                                     catch (Exception exxy)
                                     {
@@ -1600,7 +1600,7 @@ namespace iSearch
                         }
                     }
 
-                    linkAddress = GRes;
+                    linkAddress = imageLink;
                 }
             }
             catch (Exception exy)
@@ -1621,7 +1621,7 @@ namespace iSearch
                 string LD = null;
                 if (_browser.Url.ToString().Contains(@"images.search.yahoo.com/images/view"))
                 {
-                    _ = SaveI2("yahoo", imageExtensions, checked(imageExtensions.Length - 1));
+                    _ = FindImageLink("yahoo", imageExtensions, checked(imageExtensions.Length - 1));
                 }
                 else if (_browser.Url.ToString().Contains("google"))
                 {
