@@ -2148,7 +2148,7 @@ namespace iSearch
             }
         }
 
-        private bool DetectProcess(ref string Xprocess)
+        private bool DetectProcess(ref string processName)
         {
             System.Diagnostics.Process ip;
             int i;
@@ -2157,14 +2157,14 @@ namespace iSearch
             for (i = 0; i <= loopTo; i++)
             {
                 ip = procs[i];
-                if (ip.ProcessName.StartsWith(Xprocess))
+                if (ip.ProcessName.StartsWith(processName))
                     return true;
             }
 
             return false;
         }
 
-        private bool KillProcess(ref string Xprocess)
+        private bool KillProcess(ref string processName)
         {
             System.Diagnostics.Process ip;
             int i;
@@ -2173,7 +2173,7 @@ namespace iSearch
             for (i = 0; i <= loopTo; i++)
             {
                 ip = procs[i];
-                if (ip.ProcessName.StartsWith(Xprocess))
+                if (ip.ProcessName.StartsWith(processName))
                     ip.Kill();
             }
 

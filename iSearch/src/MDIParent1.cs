@@ -8,7 +8,8 @@ using System.Windows.Forms;
 
 namespace iSearch {
     /// <summary>
-    /// Main window that starts firefox and re-parents its main window into TableLayoutPanel1.
+    /// The Firefox sandbox window: it starts firefox and re-parents firefox's main window into
+    /// TableLayoutPanel1.
     /// </summary>
     public class MDIParent1 : Form {
         private IContainer components;
@@ -29,7 +30,7 @@ namespace iSearch {
         internal ToolStripMenuItem KillFirefoxProcessToolStripMenuItem;
         internal TableLayoutPanel TableLayoutPanel1;
 
-        private string address;
+        private string firefoxPath;
         private Process app;
         /// <summary>
         /// ShowWindow command that activates the window and shows it at its normal size and
@@ -241,12 +242,12 @@ namespace iSearch {
                     // Case-insensitive substring test on the whole path, folder names included, so
                     // any exe under a folder named Firefox passes.
                     if (dialog.FileName.ToLower().Contains("firefox")) {
-                        address = dialog.FileName;
+                        firefoxPath = dialog.FileName;
                         // The setting is application-scoped; the path set here is what the
                         // relaunch entry starts for the rest of this run.
-                        My.MySettingsProperty.Settings.FireFoxDir = address;
+                        My.MySettingsProperty.Settings.FireFoxDir = firefoxPath;
                         AddFirefoxToSANDBOXToolStripMenuItem.Visible = true;
-                        app = Process.Start(address);
+                        app = Process.Start(firefoxPath);
                         stat.Text = "Loading Firefox...";
                         // Waits at most 5000 ms for the new process to go idle. On false nothing
                         // is embedded and the status text stays on the loading message.
@@ -317,12 +318,12 @@ namespace iSearch {
             }
         }
 
-        private bool DetectProcess(string Xprocess) {
+        private bool DetectProcess(string processName) {
             foreach (Process process in Process.GetProcesses()) {
                 // Case-sensitive substring match on the process name: "firefox" matches "firefox"
                 // but not "Firefox". A process that ends while the list is read is skipped.
                 try {
-                    if (process.ProcessName.Contains(Xprocess)) {
+                    if (process.ProcessName.Contains(processName)) {
                         return true;
                     }
                 } catch (InvalidOperationException) {
@@ -331,10 +332,10 @@ namespace iSearch {
             return false;
         }
 
-        private bool KillProcess(string Xprocess) {
+        private bool KillProcess(string processName) {
             foreach (Process process in Process.GetProcesses()) {
                 try {
-                    if (process.ProcessName.Contains(Xprocess)) {
+                    if (process.ProcessName.Contains(processName)) {
                         process.Kill();
                     }
                 } catch (InvalidOperationException) {
