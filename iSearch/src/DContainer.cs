@@ -45,17 +45,17 @@ namespace iSearch
             try
             {
                 // The entry reads "File Downloaded : NAME //FOLDER"; the folder follows the first " //".
-                var DPath = (e.ClickedItem.Text.IndexOf(@" //") + 3);
-                var DPath1 = (Strings.Len(e.ClickedItem.Text) - DPath);
-                var DLocation = Strings.Right(Strings.Trim(e.ClickedItem.Text), DPath1);
-                Process N = new Process();
-                N.StartInfo.FileName = "explorer.exe";
-                N.StartInfo.Arguments = Strings.Trim(DLocation);
-                N.Start();
+                var folderStart = (e.ClickedItem.Text.IndexOf(@" //") + 3);
+                var folderLength = (Strings.Len(e.ClickedItem.Text) - folderStart);
+                var folder = Strings.Right(Strings.Trim(e.ClickedItem.Text), folderLength);
+                Process explorer = new Process();
+                explorer.StartInfo.FileName = "explorer.exe";
+                explorer.StartInfo.Arguments = Strings.Trim(folder);
+                explorer.Start();
                 // This blocks the UI thread until explorer.exe exits.
-                N.WaitForExit();
-                N.Close();
-                N.Dispose();
+                explorer.WaitForExit();
+                explorer.Close();
+                explorer.Dispose();
             }
             catch (Exception ex)
             {

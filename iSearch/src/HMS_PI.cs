@@ -59,7 +59,7 @@ namespace iSearch
             // The link address comes from the shown tab's browser's status text, so the new tab
             // opens whatever that text holds at click time.
             url = HMSBrowser.StatusText;
-            HMSTAB.AddTab(Conversions.ToString(url));
+            HMSTAB.AddTab(url);
         }
 
         private void HMSTAB_SelectedIndexChanged(object sender, EventArgs e)
