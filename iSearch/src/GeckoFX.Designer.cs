@@ -1894,7 +1894,7 @@ namespace iSearch
                         string YouTubeLink;
                         if (_browser.StatusText.Contains("youtube.com") | _browser.StatusText.Contains("facebook.com/video"))
                         {
-                            if (ClickedLink.ToString().StartsWith("http"))
+                            if (ClickedLink.StartsWith("http"))
                             {
                                 My.MyProject.Forms.Flash.Show();
                                 try
